@@ -50,7 +50,7 @@ namespace BlackbirdDsl
                 int under;
                 // The reference check comes first because UpperToken is absent until it is set;
                 // indexing a missing cell would fail.
-                if ((object)UpperToken != null && UpperToken[0] == '@')
+                if ((object)UpperToken != null && ((DynamicStringCell)UpperToken)[0] == '@')
                 {
                     under = 1;
                 }
@@ -601,7 +601,7 @@ namespace BlackbirdDsl
         [System.Runtime.CompilerServices.SpecialName]
         public static bool op_Equality(bool lhs, ExpressionToken rhs)
         {
-            return (StringCell) lhs == (StringCell) rhs;
+            return op_Equality(rhs, lhs);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -612,12 +612,12 @@ namespace BlackbirdDsl
             return StringCell.op_Equality(lhs, rhs ? 1 : 0);
         }
 
-        public ExpressionToken(ExpressionToken token) : this((StringCell)token)
+        public ExpressionToken(ExpressionToken token) : base((StringCell)token)
         {
             return;
         }
 
-        public ExpressionToken(ExpressionToken token, string key) : this((StringCell)token, key)
+        public ExpressionToken(ExpressionToken token, string key) : this(key, (StringCell)token)
         {
             return;
         }

@@ -1,9 +1,82 @@
 using System;
+using System.Linq;
 namespace BlackbirdDsl {
     static partial class OffsetCalculator
     {
         private static void PrintOffset(string text, string sql, int charPos, string key, bool parsed, string backtracking)
         {
+        }
+
+        /// <summary>
+        /// Gives every token of parsed its offset in sql: each token that is not blank becomes a
+        /// keyed cell of base_expr (the token) and pos (its offset, or -1 when it is not found).
+        /// </summary>
+        public static void SetOffsetsWithinSql(string sql, CellStrings.StringCell parsed)
+        {
+            int charPos = 0;
+            SetOffsets(sql, parsed, ref charPos);
+        }
+
+        /// <summary>
+        /// Walks the cell in order, list elements and keyed entries alike, searching each token
+        /// from charPos on and moving charPos past each token found.
+        /// </summary>
+        private static void SetOffsets(string sql, CellStrings.StringCell parsed, ref int charPos)
+        {
+            for (int index = 0; index < parsed.Count; index++)
+            {
+                CellStrings.StringCell cell = parsed.get_Item(index);
+                if ((object)cell == null)
+                {
+                    continue;
+                }
+                // A token cell that already has an offset (a union part parsed on its own) keeps
+                // its text, and its offset is found again in the caller's sql.
+                bool token = cell.IsDictionary && cell.ContainsKey("base_expr");
+                if (cell.IsCollection && !token)
+                {
+                    SetOffsets(sql, cell, ref charPos);
+                    continue;
+                }
+                string value = token ? cell.get_Item("base_expr").ToString() : cell.ToString();
+                if (string.IsNullOrEmpty(value) || value.Trim().Length == 0)
+                {
+                    continue;
+                }
+                // A token with no letter or digit, such as a comma or an operator, is looked up as
+                // an operator.
+                bool symbol = !value.Any(char.IsLetterOrDigit);
+                int pos = FindOffsetWithinString(sql.Substring(charPos), value, symbol ? Operators.OPERATOR : Expressions.COLREF);
+                if (pos != -1)
+                {
+                    pos += charPos;
+                    charPos = pos + value.Length;
+                }
+                CellStrings.StringCell positioned = cell;
+                if (!token)
+                {
+                    positioned = new CellStrings.StringCell();
+                    positioned["base_expr"] = value;
+                }
+                positioned[Expressions.POSITION] = pos.ToString();
+                parsed[index] = positioned;
+            }
+        }
+
+        /// <summary>
+        /// True when c opens a quoted or enclosed text: ', ", ` or "(".
+        /// </summary>
+        private static bool QuotedBefore(char c)
+        {
+            return "'\"`(".IndexOf(c) != -1;
+        }
+
+        /// <summary>
+        /// True when c closes a quoted or enclosed text: ', ", ` or ")".
+        /// </summary>
+        private static bool QuotedAfter(char c)
+        {
+            return "'\"`)".IndexOf(c) != -1;
         }
         
         /// <summary>
@@ -43,7 +116,7 @@ namespace BlackbirdDsl {
                         int num2 = value.Length + charPos;
                         if (sql.Length > num2)
                         {
-                            charAfter = sql[value.Length + charPos];
+                            charAfter = (char)(Module1.tolower(sql[value.Length + charPos]));
                         }
                         if (!(exprType == Operators.OPERATOR) && !(exprType == Operators.COLUMNS))
                         {

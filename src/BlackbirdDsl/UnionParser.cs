@@ -17,6 +17,10 @@ namespace BlackbirdDsl
 			: base()
 		{
 		}
+		public UnionParser(EnParserOptions options)
+			: base(options)
+		{
+		}
 		//--------------------------------------------------------------------------------------
 		// 	ParseMySql 
 		//--------------------------------------------------------------------------------------	
@@ -26,7 +30,7 @@ namespace BlackbirdDsl
 			string	sql;
 			foreach (string unionType in UnionTypes)
 			{
-				if (root.TryGetValue(unionType, out sub) && sub != null && sub.IsCollection)
+				if (root.TryGetValue(unionType, ref sub) && sub != null && sub.IsCollection)
 				{ 
                     foreach (var replicaKeyCell in sub.ReplicaKeyEnumerator)
 					{

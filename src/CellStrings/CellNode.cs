@@ -17,6 +17,62 @@ namespace CellStrings
 
         protected StringCell _StorageCell = null;
 
+        #region Constructors
+
+        /// <summary>
+        /// A collection of pairs becomes the keyed entries of the cell; any other object is the
+        /// cell's value.
+        /// </summary>
+        public CellNode(object value)
+        {
+            if (value is ICollection<KeyValuePair<string, StringCell>> pairs)
+            {
+                foreach (KeyValuePair<string, StringCell> pair in pairs)
+                    Add(pair);
+            }
+            else
+            {
+                LocalObject = value;
+            }
+        }
+
+        public unsafe CellNode(sbyte* value) : this(new string(value)) { }
+
+        public unsafe CellNode(char* value) : this(new string(value)) { }
+
+        public CellNode(string value)
+        {
+            LocalString = value;
+        }
+
+        /// <summary>
+        /// Copies cell into the new node through Clone.
+        /// </summary>
+        public CellNode(StringCell cell)
+        {
+            cell.Clone(this);
+        }
+
+        public CellNode(ICollection<KeyValuePair<string, StringCell>> collection) : base(collection) { }
+
+        public CellNode(string key, StringCell element) : base(key, element) { }
+
+        public CellNode(ICollection<string> collection) : base(collection.Count)
+        {
+            foreach (string value in collection)
+                Add(value);
+        }
+
+        public CellNode(ICollection<StringCell> collection) : base(collection) { }
+
+        public CellNode(int capacity, StringCell element) : base(capacity, element) { }
+
+        public CellNode(int capacity) : base(capacity) { }
+
+        public CellNode() { }
+
+        #endregion
+
         #region Properties
 
         //----------------------------------------
@@ -39,21 +95,6 @@ namespace CellStrings
         public abstract override StringCell get_Item(System.Int32 index);
 
         [System.Runtime.CompilerServices.SpecialName]
-        public abstract override void set_Item(System.Int32 index, System.String key, StringCell value);
-
-        [System.Runtime.CompilerServices.SpecialName]
-        public abstract override void set_Item(System.String key, System.Int32 index, StringCell value);
-
-        [System.Runtime.CompilerServices.SpecialName]
-        public abstract override void set_Item(System.String key0, System.String key1, StringCell value);
-
-        [System.Runtime.CompilerServices.SpecialName]
-        public abstract override void set_Item(System.Int32 index0, System.Int32 index1, StringCell value);
-
-        [System.Runtime.CompilerServices.SpecialName]
-        public abstract override void set_Item(System.String key,  StringCell value);
-
-        [System.Runtime.CompilerServices.SpecialName]
         public abstract override void set_Item(System.Int32 index, StringCell value);
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -67,12 +108,6 @@ namespace CellStrings
         [System.Runtime.CompilerServices.SpecialName]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         public abstract override bool get_IsNull(System.Int32 index);
-
-        public override abstract bool IsNull
-        {
-            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-            get;
-        }
 
         [System.Runtime.CompilerServices.SpecialName]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -103,11 +138,6 @@ namespace CellStrings
         public override abstract bool IsUnpopulated
         {
             [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-            get;
-        }
-
-        public override abstract ICollection<StringCell> Values
-        {
             get;
         }
 
@@ -237,6 +267,10 @@ namespace CellStrings
 
 
         [System.Runtime.CompilerServices.SpecialName]
+        public abstract StringCell op_Assign(StringCell rhs);
+
+
+        [System.Runtime.CompilerServices.SpecialName]
         public abstract StringCell op_AdditionAssignment(StringCell rhs);
 
 
@@ -280,10 +314,6 @@ namespace CellStrings
 
         public abstract override object CreateInstance();
 
-
-        public abstract override void
-        Clone(
-           object cloneObject);
 
       
         protected virtual object
@@ -346,7 +376,7 @@ namespace CellStrings
             base.Add(pair);
         }
 
-        public virtual void 
+        public override void 
         Add(string key, string value)
         {
 
@@ -380,7 +410,7 @@ namespace CellStrings
 
                 // For a non-null key, values are grouped under one child cell per key: a repeated
                 // key adds to the existing child rather than replacing it.
-                if (!this.TryGetValue(key, out cell))
+                if (!this.TryGetValue(key, ref cell))
                 {
                     cell = (StringCell)CreateInstance();
                     KeyValuePair<string, StringCell> pair = new KeyValuePair<string, StringCell>(key, cell);
@@ -395,7 +425,7 @@ namespace CellStrings
 
         }
 
-        public virtual void
+        public override void
         Add(string value)
         {
             _Value = null;
@@ -423,7 +453,7 @@ namespace CellStrings
 
             StringCell cell = null;
 
-            if (!this.TryGetValue(key, out cell))
+            if (!this.TryGetValue(key, ref cell))
             {
                 cell = (StringCell)CreateInstance();
                 set_Item(key, cell);
@@ -469,7 +499,7 @@ namespace CellStrings
                 else
                 {
 
-                    foreach (object element in value)
+                    foreach (object element in value.Enumerator)
                     {
 
                         base.Add((StringCell)element);
@@ -502,12 +532,12 @@ namespace CellStrings
         }
 
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-        public virtual bool 
+        public override bool 
         Contains(string value)
         {
-            // The string is sent through a temporary cell, so it is matched the same way a stored
-            // cell value would be.
-            bool r = this.Contains(((StringCell)CreateInstance(value)).op_Implicit());
+            // The string is sent through a temporary cell, so it is matched by text the same way
+            // IndexOf matches a stored cell value.
+            bool r = this.IndexOf((StringCell)CreateInstance(value)) != -1;
             GC.KeepAlive(this);
             return r;
         }
@@ -568,7 +598,7 @@ namespace CellStrings
                     // insertion order as the source; keys are copied as-is because strings are
                     // immutable.
                     cell._keyList = new List<string>(initialCapacity);
-                    cell._Dict = new Dictionary<string, StringCell>(initialCapacity);
+                    cell._Dict = new Dictionary<string, StringCell>(initialCapacity, StringComparer.OrdinalIgnoreCase);
 
                     foreach (string key in _keyList)
                     {
@@ -586,13 +616,23 @@ namespace CellStrings
 
                         element.Value.CopyTo(clone);
 
-                        // Each deep-copied map value is added both to the target's item list and
-                        // to its map, so the copy keeps the list and map views in step like the
-                        // source.
-                        cell._Items.Add(clone);
+                        // Each deep-copied map value goes into the target's map under its key.
                         cell._Dict.Add(element.Key, clone);
 
                     }
+
+                }
+
+                else
+                {
+
+                    // The single-value form keeps its one element, and its key when it has one.
+                    StringCell clone = (StringCell)CreateInstance();
+
+                    _UnaryValue.CopyTo(clone);
+
+                    cell._UnaryKey = _UnaryKey;
+                    cell._UnaryValue = clone;
 
                 }
 
@@ -654,7 +694,7 @@ namespace CellStrings
                         {
                             string localValue = cell.ToString();
 
-                            if (localValue != "")
+                            if (!string.IsNullOrEmpty(localValue))
                             {
                                 // The separator goes only between values: no leading separator
                                 // before the first value and none trailing after the last.
@@ -679,7 +719,7 @@ namespace CellStrings
         /// <summary>
         /// A scalar node always gives -1, as only collections are searched.
         /// </summary>
-        public virtual int IndexOf(string value)
+        public override int IndexOf(string value)
         {
             int localValue = -1;
 
@@ -693,10 +733,10 @@ namespace CellStrings
            
         }
 
-        public virtual void
+        public override void
         Insert(int index, string key, string value)
         {
-            this.Insert(index, key, ((StringCell)CreateInstance(value)).op_Implicit());
+            this.Insert(index, key, (StringCell)CreateInstance(value));
             GC.KeepAlive(this);
             return;
 

@@ -46,6 +46,22 @@ namespace CellStrings
         
         [IndexerName("Key")]
         public abstract string this[int index] { get; }
+
+        /// <summary>
+        /// The element cell under a key, through get_Item and set_Item.
+        /// </summary>
+        [IndexerName("Key")]
+        public StringCell this[string key]
+        {
+            get { return get_Item(key); }
+            set { set_Item(key, value); }
+        }
+
+        StringCell IList<StringCell>.this[int index]
+        {
+            get { return get_Item(index); }
+            set { set_Item(index, value); }
+        }
         
         public virtual StringCell get_Item(string key)
         {
@@ -107,6 +123,39 @@ namespace CellStrings
         public abstract object CreateInstance();
 
         public abstract bool InArray(List<StringCell> list);
+        public virtual void Add(string value)
+        {
+            this.Add((StringCell)value);
+        }
+        public virtual void Add(string key, string value)
+        {
+            this.Add(key, (StringCell)value);
+        }
+        public virtual bool Contains(string value)
+        {
+            return this.IndexOf(value) != -1;
+        }
+        public virtual int IndexOf(string value)
+        {
+            return this.IndexOf((StringCell)value);
+        }
+        /// <summary>
+        /// The position of the first element whose text equals the text of value, or -1.
+        /// </summary>
+        public virtual int IndexOf(StringCell value)
+        {
+            string text = Convert.ToString((object)value);
+            for (int index = 0; index < this.Count; ++index)
+            {
+                if (Convert.ToString((object)this.get_Item(index)) == text)
+                    return index;
+            }
+            return -1;
+        }
+        public virtual void Insert(int index, string key, string value)
+        {
+            this.Insert(index, key, (StringCell)value);
+        }
         public abstract void Insert(int index, string key, StringCell value);
         public abstract StringCell InsertAfter(string search, string key, StringCell value);
         public abstract StringCell InsertAfter(string search, StringCell value);
@@ -320,9 +369,9 @@ namespace CellStrings
         public virtual ValueContainer ArraySlice(int offset, int length, bool preserveKeys)
         {
             ContainerBase slice = (ContainerBase)this.CreateInstance();
-            // A slice is filled only when offset is at least Count - 1, so at most the last
-            // element can be copied; any other offset returns an empty instance.
-            if (this.Count != 0 && offset >= this.Count - 1)
+            // A slice is filled only when offset is a position of this container; any other
+            // offset returns an empty instance.
+            if (this.Count != 0 && offset <= this.Count - 1)
             {
                 // A length of -1 means the slice runs to the end. For example, with Count 5 and
                 // offset 4, length becomes 1.
@@ -550,11 +599,12 @@ namespace CellStrings
             if (this.Count == 0)
                 return false;
             // When an item list exists, the first matching element is removed from it directly and
-            // the count flag is not updated here.
+            // the count flag follows the list.
             List<StringCell> nodes = this._Items;
             if (nodes != null)
             {
                 bool flag = nodes.Remove(element);
+                this._CountFlag = nodes.Count;
                 GC.KeepAlive((object)this);
                 return flag;
             }
@@ -572,10 +622,6 @@ namespace CellStrings
             // Positions outside 0 to Count - 1 are ignored without an error.
             if (this.Count == 0 || index < 0 || index >= this.Count)
                 return;
-            // In the keyed state, Remove(index, null) runs first, and then the code below also
-            // runs on the same index; any change to this path must keep both steps in mind.
-            if (this.IsDictionary)
-                this.Remove(index, (string)null);
             // A _CountFlag of -1 marks the single-value state, so the unary fields are reset here
             // rather than the list or keyed table.
             if (this._CountFlag == -1)
@@ -632,9 +678,10 @@ namespace CellStrings
 
         public virtual void ReplaceAt(int index, StringCell value)
         {
-            // In the keyed form a replacement goes through the keyed Insert with a null key.
+            // In the keyed form a replacement goes through the keyed Insert with the key at that
+            // index, so the entry keeps its key and place.
             if (this.IsDictionary)
-                this.Insert(index, (string)null, value);
+                this.Insert(index, this[index], value);
             else if (index == this.Count)
                 this.Insert(index, value);
             else if (index < 0 || index > this.Count)
@@ -726,6 +773,12 @@ namespace CellStrings
             value = obj;
             GC.KeepAlive(this);
             return true;
+        }
+
+        bool IDictionary<string, StringCell>.TryGetValue(string key, out StringCell value)
+        {
+            value = null;
+            return this.TryGetValue(key, ref value);
         }
 
         public abstract bool TryGetIndexedValue(string segment, ref StringCell value);

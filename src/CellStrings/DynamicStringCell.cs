@@ -286,7 +286,7 @@ namespace CellStrings
 				_Value = value;
 				// Points the cache at this cell so Transient* reads see the new value without
 				// another StorageCell lookup.
-				_StorageCell = this;
+				_StorageCell = (StringCell)(object)this;
 			}
 		}
 
@@ -301,7 +301,7 @@ namespace CellStrings
 			set {
 				Clear();
 				_Value = value;
-				_StorageCell = this;
+				_StorageCell = (StringCell)(object)this;
 			}
 		}
 
@@ -326,7 +326,7 @@ namespace CellStrings
 			set {
 				Clear();
 				_Value = value;
-				_StorageCell = this;
+				_StorageCell = (StringCell)(object)this;
 			}
 		}
 
@@ -352,7 +352,7 @@ namespace CellStrings
 				StringCell value = null;
 				if (LocalObject != null)
 				{
-					_StorageCell = this;
+					_StorageCell = (StringCell)(object)this;
 				}
 				else if (_RecursiveStorage && Count == 1)
 				{
@@ -614,6 +614,16 @@ namespace CellStrings
 			}
 		}
 
+		/// <summary>
+		/// The text with the character at index replaced by value.
+		/// </summary>
+		private static string MarshalSetChar(string text, int index, char value)
+		{
+			char[] chars = text.ToCharArray();
+			chars[index] = value;
+			return new string(chars);
+		}
+
 		public override ICollection<StringCell> Values {
 			get {
 				return base.Values;
@@ -627,7 +637,7 @@ namespace CellStrings
 
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.U1)]
-		public override bool op_Implicit() {
+		public override bool ToBoolean() {
 			return !IsNull;
 		}
 
@@ -636,7 +646,7 @@ namespace CellStrings
 		/// children gives 1, so a populated collection counts as true.
 		/// </summary>
 		[SpecialName]
-		public override int op_Implicit() {
+		public override int ToInt32() {
 			if (IsNull)
 			{
 				return 0;
@@ -658,13 +668,7 @@ namespace CellStrings
 		[SpecialName]
 		public override StringCell op_Assign(StringCell rhs) {
 			((DynamicStringCell)rhs).Clone(this);
-			return this;
-		}
-
-		[SpecialName]
-		public override StringCell op_Assign(StringCell rhs) {
-			((DynamicStringCell)rhs).Clone(this);
-			return this;
+			return (StringCell)(object)this;
 		}
 
 		[SpecialName]
@@ -721,10 +725,14 @@ namespace CellStrings
 
 		/// <summary>
 		/// Two scalars concatenate their strings. If either side is a collection, rhs is appended
-		/// as an element. A scalar rhs with no value leaves this cell unchanged.
+		/// as an element. A null rhs, or a scalar rhs with no value, leaves this cell unchanged.
 		/// </summary>
 		[SpecialName]
 		public override StringCell op_AdditionAssignment(StringCell rhs) {
+			if ((object)rhs == null)
+			{
+				return (StringCell)(object)this;
+			}
 			if (!IsCollection && !((StringCell)rhs).IsCollection)
 			{
 				if (((StringCell)rhs).StorageObject != null)
@@ -917,7 +925,7 @@ namespace CellStrings
 				}
 			}
 			num = 0;
-			using (IEnumerator<StringCell> enumerator2 = lhs.GetEnumerator())
+			using (IEnumerator<StringCell> enumerator2 = lhs.GetListEnumerator())
 			{
 				while (enumerator2.MoveNext())
 				{
@@ -1029,7 +1037,7 @@ namespace CellStrings
 					}
 				}
 				int num2 = 0;
-				using (IEnumerator<StringCell> enumerator2 = lhs.GetEnumerator())
+				using (IEnumerator<StringCell> enumerator2 = lhs.GetListEnumerator())
 				{
 					while (enumerator2.MoveNext())
 					{
@@ -1162,7 +1170,7 @@ namespace CellStrings
 			int num = 0;
 			if (lhs != null)
 			{
-				num = lhs.op_Implicit();
+				num = lhs.ToInt32();
 			}
 			return num - rhs;
 		}

@@ -180,7 +180,6 @@ namespace CellStrings
           _CountFlag = -1;
           return value;
         }
-        _keyList.Add( key );
         _Dict.Add( key, value );
         _CountFlag++;
       }
@@ -286,8 +285,26 @@ namespace CellStrings
       if (Count == 0 || list == null || list.Count < Count)
         return false;
 
-       bool result = false;
-       return result;
+      // Every element must stand in the list, compared by text.
+      foreach (StringCell element in Enumerator)
+      {
+        if (!list.Exists( item => Convert.ToString( (object)item ) == Convert.ToString( (object)element ) ))
+          return false;
+      }
+      return true;
+    }
+
+    /// <summary>
+    /// The key of the first element whose text equals value, or null.
+    /// </summary>
+    public override string KeyOf(string value)
+    {
+      for (int index = 0; index < Count; index++)
+      {
+        if (Convert.ToString( (object)get_Item( index ) ) == value)
+          return this[ index ];
+      }
+      return null;
     }
 
     public override StringCell InsertAfter(string search, string key, StringCell value)
@@ -329,7 +346,7 @@ namespace CellStrings
       {
         if (index != key_pos)
         {
-          string loopkey = Convert.ToString( _Dict[ _keyList[ index ] ] );
+          string loopkey = Convert.ToString( (object)_Dict[ _keyList[ index ] ] );
           if (loopkey != null)
           {
             if (search == null || loopkey.CompareTo( search ) < 0)
@@ -360,7 +377,7 @@ namespace CellStrings
       int index;
       for (index = 0; index < _items.Count; index++)
       {
-        key = Convert.ToString( _Items[ index ] );
+        key = Convert.ToString( (object)_Items[ index ] );
         if (key != null)
         {
           if (search == null || key.CompareTo( search ) < 0)

@@ -8,6 +8,13 @@ namespace CellStrings
 {
   public class KeyedCellCollection : KeyedCellBase
   {
+    public KeyedCellCollection(ICollection<KeyValuePair<string, StringCell>> collection) : base(collection) { }
+    public KeyedCellCollection(string key, StringCell element) : base(key, element) { }
+    public KeyedCellCollection(ICollection<StringCell> collection) : base(collection) { }
+    public KeyedCellCollection(int capacity, StringCell element) : base(capacity, element) { }
+    public KeyedCellCollection(int capacity) : base(capacity) { }
+    public KeyedCellCollection() : base() { }
+
     public override bool ArrayNullOrEmpty
     {
       [return: MarshalAs(UnmanagedType.U1)]
@@ -126,7 +133,7 @@ namespace CellStrings
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool get_IsNull(int index)
     {
-      bool result = this[ index ] == null;
+      bool result = get_Item( index ) == null;
       GC.KeepAlive( this );
       return result;
     }
@@ -155,7 +162,7 @@ namespace CellStrings
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool get_IsNullOrEmpty(int index)
     {
-      return GetIsNullOrEmpty( this[ index ] );
+      return GetIsNullOrEmpty( get_Item( index ) );
     }
 
     public override bool IsNullOrEmpty
@@ -181,7 +188,7 @@ namespace CellStrings
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool get_IsUnpopulated(int index)
     {
-      bool result = this[index] == null;
+      bool result = get_Item(index) == null;
       GC.KeepAlive(this);
       return result;
     }

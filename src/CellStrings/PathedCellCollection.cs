@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -6,7 +7,24 @@ namespace CellStrings
 {
   public class PathedCellCollection : KeyedCellCollection
   {
+    public PathedCellCollection(ICollection<KeyValuePair<string, StringCell>> collection) : base(collection) { }
+    public PathedCellCollection(string key, StringCell element) : base(key, element) { }
+    public PathedCellCollection(ICollection<StringCell> collection) : base(collection) { }
+    public PathedCellCollection(int capacity, StringCell element) : base(capacity, element) { }
+    public PathedCellCollection(int capacity) : base(capacity) { }
+    public PathedCellCollection() : base() { }
+
     #region Indexers
+    /// <summary>
+    /// The element cell at a position, through get_Item and set_Item.
+    /// </summary>
+    [IndexerName("Key")]
+    public new StringCell this[int index]
+    {
+      get { return get_Item(index); }
+      set { set_Item(index, value); }
+    }
+
     [SpecialName]
     public virtual StringCell get_Item(string key, int index)
     {
@@ -74,7 +92,7 @@ namespace CellStrings
         // A missing outer entry is made by CreateInstance, so subclasses get inner collections of
         // their own type.
         list = (PathedCellCollection)CreateInstance();
-        this[key] = list;
+        this[key] = (StringCell)list;
       }
       list[index] = value;
       GC.KeepAlive(this);
@@ -87,7 +105,7 @@ namespace CellStrings
       if (obj == null)
       {
         obj = (PathedCellCollection)CreateInstance();
-        this[index] = obj;
+        this[index] = (StringCell)obj;
       }
       obj[key] = value;
       GC.KeepAlive(this);
@@ -100,7 +118,7 @@ namespace CellStrings
       if (list == null)
       {
         list = (PathedCellCollection)CreateInstance();
-        this[key0] = list;
+        this[key0] = (StringCell)list;
       }
       list[key1] = value;
       GC.KeepAlive(this);
@@ -113,7 +131,7 @@ namespace CellStrings
       if (list == null)
       {
         list = (PathedCellCollection)CreateInstance();
-        this[index0] = list;
+        this[index0] = (StringCell)list;
       }
       list[index1] = value;
       GC.KeepAlive( this );
@@ -136,19 +154,15 @@ namespace CellStrings
     }
 
     /// <summary>
-    /// This indexer is named IsUnpopulated and returns true when the nested value at key0, key1 is
-    /// missing.
+    /// Returns true when the nested value at key0, key1 is missing.
     /// </summary>
-    [IndexerName("IsUnpopulated")]
-    public virtual bool this[string key0, string key1]
+    [SpecialName]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual bool get_IsUnpopulated(string key0, string key1)
     {
-      [return: MarshalAs(UnmanagedType.U1)]
-      get
-      {
-        bool result = get_Item(key0, key1) == null;
-        GC.KeepAlive(this);
-        return result; 
-      }
+      bool result = get_Item(key0, key1) == null;
+      GC.KeepAlive(this);
+      return result; 
     }
     #endregion // Indexers
 

@@ -41,7 +41,7 @@ namespace CellStrings
 		public override StringCell get_Item(string key)
 		{
 			StringCell c = null;
-			TryGetValue(key, out c);
+			TryGetValue(key, ref c);
 			return c;
 		}
 
@@ -52,7 +52,7 @@ namespace CellStrings
 		public override StringCell get_Item(int index)
 		{
 			StringCell c = null;
-			TryGetIndexedValue(index, out c);
+			TryGetIndexedValue(index, ref c);
 			return c;
 		}
 
@@ -100,7 +100,12 @@ namespace CellStrings
 			ReplaceAt(index, value);
 		}
 
-		public override char this[int index] { get{return base[index];}}
+		/// <summary>
+		/// The element cell at a position, through get_Item and set_Item; the characters of the
+		/// value are read through DynamicStringCell's indexer.
+		/// </summary>
+		[System.Runtime.CompilerServices.IndexerName("Value")]
+		public new StringCell this[int index] { get{return get_Item(index);} set{set_Item(index, value);}}
 		#endregion
 
 		#region properties
@@ -157,9 +162,9 @@ namespace CellStrings
 
 		/// <summary>
 		/// The key at a position comes from the ValueContainer indexer, so the cast picks that
-		/// indexer and not the char indexer of this class.
+		/// indexer and not the element indexer of this class.
 		/// </summary>
-		public override string get_Key(int index)
+		public virtual string get_Key(int index)
 		{
 			return ((ValueContainer) this)[index];
 		}
@@ -256,21 +261,21 @@ namespace CellStrings
 			return this;
 		}
 
-		public virtual unsafe StringCell op_Assign(sbyte* rhs)
+		public override unsafe StringCell op_Assign(sbyte* rhs)
 		{
 			return base.op_Assign(rhs);
 		}
-		public virtual unsafe StringCell op_Assign(char* rhs)
-		{
-			return base.op_Assign(rhs);
-		}
-
-		public virtual StringCell op_Assign(int rhs)
+		public override unsafe StringCell op_Assign(char* rhs)
 		{
 			return base.op_Assign(rhs);
 		}
 
-		public virtual StringCell op_Assign(bool rhs)
+		public override StringCell op_Assign(int rhs)
+		{
+			return base.op_Assign(rhs);
+		}
+
+		public override StringCell op_Assign(bool rhs)
 		{
 			return base.op_Assign(rhs);
 		}
@@ -279,7 +284,7 @@ namespace CellStrings
 		/// Setting a string replaces only the local string; children already present are not
 		/// cleared here.
 		/// </summary>
-		public virtual StringCell op_Assign(string rhs)
+		public override StringCell op_Assign(string rhs)
 		{
 			LocalString = rhs;
 			return this;
@@ -290,12 +295,12 @@ namespace CellStrings
 			return base.op_AdditionAssignment(rhs);
 		}
 
-		public virtual unsafe StringCell op_AdditionAssignment(char* rhs)
+		public override unsafe StringCell op_AdditionAssignment(char* rhs)
 		{
 			return base.op_AdditionAssignment(rhs);
 		}
 
-		public virtual StringCell op_AdditionAssignment(string rhs)
+		public override StringCell op_AdditionAssignment(string rhs)
 		{
 			return base.op_AdditionAssignment(rhs);
 		}
@@ -376,7 +381,7 @@ namespace CellStrings
 
 		public static bool op_Equality(StringCell lhs, int rhs)
 		{
-			return (DynamicStringCell)lhs == rhs;
+			return DynamicStringCell.op_Equality(lhs, rhs);
 		}
 
 		/// <summary>
@@ -420,7 +425,7 @@ namespace CellStrings
 
 		public static implicit operator int(StringCell cell)
 		{
-			return (DynamicStringCell)cell;
+			return cell.ToInt32();
 		}
 
 		/// <summary>
@@ -730,21 +735,21 @@ namespace CellStrings
 		/// The segment is first turned into an index by GetValidIndex, and the lookup then goes by
 		/// position.
 		/// </summary>
-		public override bool TryGetIndexedValue(string segment, out StringCell value)
+		public override bool TryGetIndexedValue(string segment, ref StringCell value)
 		{
 			int index = GetValidIndex(segment);
 
-			return TryGetIndexedValue(index, out value);
+			return TryGetIndexedValue(index, ref value);
 		}
 
-		public override bool TryGetIndexedValue(int index, out StringCell value)
+		public override bool TryGetIndexedValue(int index, ref StringCell value)
 		{
-			return base.TryGetIndexedValue(index, out value);
+			return base.TryGetIndexedValue(index, ref value);
 		}
 
-		public override bool TryGetValue(string key, out StringCell value)
+		public override bool TryGetValue(string key, ref StringCell value)
 		{
-			return base.TryGetValue(key, out value);
+			return base.TryGetValue(key, ref value);
 		}
 
 		#endregion
