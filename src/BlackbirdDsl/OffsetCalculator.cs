@@ -52,14 +52,13 @@ namespace BlackbirdDsl {
                     pos += charPos;
                     charPos = pos + value.Length;
                 }
-                CellStrings.StringCell positioned = cell;
                 if (!token)
                 {
-                    positioned = new CellStrings.StringCell();
-                    positioned["base_expr"] = value;
+                    cell = new CellStrings.StringCell();
+                    cell["base_expr"] = value;
+                    parsed[index] = cell;
                 }
-                positioned[Expressions.POSITION] = pos.ToString();
-                parsed[index] = positioned;
+                cell[Expressions.POSITION] = pos.ToString();
             }
         }
 

@@ -123,22 +123,27 @@ namespace CellStrings
         public abstract object CreateInstance();
 
         public abstract bool InArray(List<StringCell> list);
+
         public virtual void Add(string value)
         {
             this.Add((StringCell)value);
         }
+
         public virtual void Add(string key, string value)
         {
             this.Add(key, (StringCell)value);
         }
+
         public virtual bool Contains(string value)
         {
             return this.IndexOf(value) != -1;
         }
+
         public virtual int IndexOf(string value)
         {
             return this.IndexOf((StringCell)value);
         }
+
         /// <summary>
         /// The position of the first element whose text equals the text of value, or -1.
         /// </summary>
@@ -152,10 +157,12 @@ namespace CellStrings
             }
             return -1;
         }
+
         public virtual void Insert(int index, string key, string value)
         {
             this.Insert(index, key, (StringCell)value);
         }
+
         public abstract void Insert(int index, string key, StringCell value);
         public abstract StringCell InsertAfter(string search, string key, StringCell value);
         public abstract StringCell InsertAfter(string search, StringCell value);
