@@ -65,13 +65,12 @@ namespace BlackbirdDsl
 		/// </summary>
 		internal static CellStrings.StringCell ExtractQuotesPairs(string text)
 		{
-			string quotes = Quote.SINGLE + Quote.DOUBLE + Quote.GRAVE;
 			StringBuilder unquoted = new StringBuilder(text.Length);
 			char quote = '\0';
 			for (int i = 0; i < text.Length; i++)
 			{
 				char c = text[i];
-				if (quote == '\0' && quotes.IndexOf(c) != -1)
+				if (quote == '\0' && Scanner.IsQuote(c))
 				{
 					quote = c;
 				}

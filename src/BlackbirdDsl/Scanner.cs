@@ -69,7 +69,7 @@ namespace BlackbirdDsl
 			return end;
 		}
 
-		private static bool IsQuote(char c)
+		internal static bool IsQuote(char c)
 		{
 			return (Quote.SINGLE + Quote.DOUBLE + Quote.GRAVE).IndexOf(c) != -1;
 		}
