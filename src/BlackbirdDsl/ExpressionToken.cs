@@ -702,7 +702,7 @@ namespace BlackbirdDsl
             // A missing or empty Token never matches a non-empty needle.
             if ((object)Token != null && !(Token.IsNullOrEmpty))
             {
-                bool under = Token.ToString().EndsWith(needle);
+                bool under = Token.Implode().EndsWith(needle);
                 GC.KeepAlive(this);
                 return under;
             }

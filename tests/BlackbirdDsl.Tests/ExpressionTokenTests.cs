@@ -26,6 +26,17 @@ namespace BlackbirdDsl.Tests
             Assert.True(ExpressionToken.op_Implicit(token).IsColumnReference);
         }
 
+        [Fact]
+        public void EndsWithReadsATokenListAsItsJoinedText()
+        {
+            ExpressionToken token = new ExpressionToken();
+            token.Token = "ab";
+            token.AddToken("cd");
+            Assert.True(token.EndsWith("cd"));
+            Assert.False(token.EndsWith("x"));
+            Assert.False(new ExpressionToken().EndsWith("x"));
+        }
+
         [Theory]
         [InlineData("\"a\".\"b\"", "a.b")]
         [InlineData("'it''s'", "it's")]
