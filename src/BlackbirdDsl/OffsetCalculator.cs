@@ -19,12 +19,16 @@ namespace BlackbirdDsl {
 
         /// <summary>
         /// Walks the cell in order, list elements and keyed entries alike, searching each token
-        /// from charPos on and moving charPos past each token found.
+        /// from charPos on and moving charPos past each token found. A keyed cell holds its
+        /// generated keys first though they were added last (a union's trailing ORDER BY), so
+        /// its walk starts at the first named key and takes the generated ones after the rest.
         /// </summary>
         private static void SetOffsets(string sql, CellStrings.StringCell parsed, ref int charPos)
         {
-            for (int index = 0; index < parsed.Count; index++)
+            int first = parsed.IsDictionary ? parsed.Keys.TakeWhile(key => int.TryParse(key, out _)).Count() : 0;
+            for (int step = 0; step < parsed.Count; step++)
             {
+                int index = (first + step) % parsed.Count;
                 CellStrings.StringCell cell = parsed.get_Item(index);
                 if ((object)cell == null)
                 {

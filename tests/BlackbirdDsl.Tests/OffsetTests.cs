@@ -32,11 +32,12 @@ namespace BlackbirdDsl.Tests
         }
 
         [Fact]
-        public void PointsUnionPartsIntoTheWholeText()
+        public void PointsUnionPartsAndTheTrailingOrderByIntoTheWholeText()
         {
-            StringCell parsed = new Parser(EnParserOptions.OFFSET_CAPTURE).Execute("SELECT a UNION (SELECT b)");
-            Assert.Equal(new[] { "SELECT@0", "a@7" }, Positions(parsed.get_Item("UNION", 0)));
-            Assert.Equal(new[] { "SELECT@16", "b@23" }, Positions(parsed.get_Item("UNION", 1)));
+            StringCell parsed = new Parser(EnParserOptions.OFFSET_CAPTURE).Execute("SELECT a FROM t UNION ALL (SELECT b FROM u) ORDER BY a");
+            Assert.Equal(new[] { "SELECT@0", "a@7", "FROM@9", "t@14" }, Positions(parsed.get_Item("UNION ALL", 0)));
+            Assert.Equal(new[] { "SELECT@27", "b@34", "FROM@36", "u@41" }, Positions(parsed.get_Item("UNION ALL", 1)));
+            Assert.Equal(new[] { "ORDER@44", "BY@50", "a@53" }, Positions(parsed["0"]));
         }
     }
 }
