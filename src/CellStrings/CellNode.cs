@@ -442,6 +442,37 @@ namespace CellStrings
 
         }
 
+        /// <summary>
+        /// Inserts clear the cached scalar value as each add does (ReplaceAt on a scalar inserts).
+        /// </summary>
+        public override void 
+        Insert(int index, StringCell value)
+        {
+            _Value = null;
+            base.Insert(index, value);
+        }
+
+        public override void 
+        Insert(int index, string key, StringCell value)
+        {
+            _Value = null;
+            base.Insert(index, key, value);
+        }
+
+        public override StringCell 
+        InsertAfter(string search, string key, StringCell value)
+        {
+            _Value = null;
+            return base.InsertAfter(search, key, value);
+        }
+
+        public override StringCell 
+        InsertAfter(string search, StringCell value)
+        {
+            _Value = null;
+            return base.InsertAfter(search, value);
+        }
+
 
         /// <summary>
         /// A missing key gets a new empty child, which is stored before the append so the child

@@ -185,15 +185,11 @@ namespace CellStrings
                 if (output != null) return output;
 
                 // When Count is zero the list is created with capacity 1; otherwise its capacity
-                // matches the item list.
-                int count = this.Count == 0 ? 1 : _Items.Count;
+                // matches the count, which a lone value held in the single-value form also has.
+                int count = this.Count == 0 ? 1 : this.Count;
                 output = new List<string>(count);
-                List<StringCell> items = _Items;
-                if (items != null)
-                {
-                    for (int i = 0; i < _Items.Count; ++i)
-                        output.Add(i.ToString());
-                }
+                for (int i = 0; i < this.Count; ++i)
+                    output.Add(i.ToString());
                 GC.KeepAlive(this);
                 return output;
             }
@@ -208,9 +204,10 @@ namespace CellStrings
                     return new StringCell[1] { _UnaryValue };
                 }
 
+                // The keyed values follow the key list, as the enumerators do.
                 if (IsDictionary)
                 {
-                    var value = _Dict.Values;
+                    var value = _keyList.ConvertAll(key => _Dict[key]);
                     GC.KeepAlive(this);
                     return value;
                 }
@@ -396,7 +393,7 @@ namespace CellStrings
                         if (preserveKeys && this.IsDictionary && index >= _CurrentSeed)
                         {
                             var key = this[index];
-                            slice.Add(key, this.get_Item(key));
+                            slice[key] = this.get_Item(key);
                         }
                         else
                         {
@@ -591,7 +588,7 @@ namespace CellStrings
             {   
                 // In the keyed form the position comes from the key list order, giving -1 when the
                 // key is absent.
-                int num = this._keyList.IndexOf(key);                
+                int num = this.KeyIndexOf(key);                
                 GC.KeepAlive(this);
                 return num;
             }
@@ -615,7 +612,8 @@ namespace CellStrings
                 GC.KeepAlive((object)this);
                 return flag;
             }
-            int index = this.IndexOf(element);
+            // Otherwise the entry that holds this very cell goes, as in the list branch above.
+            int index = new List<StringCell>(this.Values).IndexOf(element);
             if (index == -1)
                 return false;
             this.RemoveAt(index);

@@ -940,7 +940,9 @@ namespace CellStrings
 					{
 						return true;
 					}
-					if (stringCell2.op_Inequality(((StringCell)current2).op_Implicit()))
+					// A collection child has no text of its own, so it is compared as a cell, as
+					// op_Equality compares list children.
+					if (current2.IsCollection ? op_Inequality((DynamicStringCell)current2, (DynamicStringCell)stringCell2) : stringCell2.op_Inequality(((StringCell)current2).op_Implicit()))
 					{
 						return true;
 					}

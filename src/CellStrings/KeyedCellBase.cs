@@ -189,13 +189,13 @@ namespace CellStrings
         // it shift down by one, so the index and the seed are adjusted.
         if (index != previous && index != previous + 1)
         {
+          // The key keeps the letter case it is stored under, as _Dict keeps it.
+          key = _keyList[ previous ];
           _keyList.RemoveAt( previous );
           if (_CurrentSeed > previous)
             _CurrentSeed--;
           if (index > previous)
             index--;
-          if (key == null)
-            key = CreateDictKey( index );
           _Dict[ key ] = value;
         }
         else
@@ -254,7 +254,7 @@ namespace CellStrings
           List<string> keyList = _keyList;
           if (keyList != null)
           {
-            previous = keyList.Count <= 0 ? -1 : _keyList.IndexOf( key );
+            previous = keyList.Count <= 0 ? -1 : KeyIndexOf( key );
           }
           else if (_UnaryKey == key)
           {
@@ -330,15 +330,10 @@ namespace CellStrings
         return value;
       }
 
-      key_pos = -1;
-      if (key != null)
-      {
-        List<string> keyList = _keyList;
-        if (keyList != null)
-          key_pos = keyList.Count <= 0 ? -1 : _keyList.IndexOf( key );
-        else if (_UnaryKey == key)
-          key_pos = 0;
-      }
+      // A list or a lone entry is made keyed before the key is looked up and the values are
+      // scanned, so both search the key list.
+      MigrateToDict( Count + 1 );
+      key_pos = key == null ? -1 : KeyIndexOf( key );
 
       // The scan stops at the first value, skipping the key being moved, that sorts before search;
       // the new item goes at that position, and a null search places it first.
@@ -354,8 +349,6 @@ namespace CellStrings
           }
         }
       }
-      int newCount = key_pos == -1 ? Count + 1 : Count;
-      MigrateToDict( newCount );
       return UnsafeDictionaryInsert( index, key_pos, key, value );
     }
 
@@ -416,7 +409,8 @@ namespace CellStrings
       }
       if (IsDictionary)
       {
-        int index = _keyList.IndexOf( key );
+        // The key list is searched ignoring case, as _Dict is.
+        int index = _keyList.FindIndex( item => string.Equals( item, key, StringComparison.OrdinalIgnoreCase ) );
         GC.KeepAlive( this );
         return index;
       }
@@ -467,7 +461,7 @@ namespace CellStrings
         }
         if (index == -1)
         {
-          index = _keyList.IndexOf( key );
+          index = KeyIndexOf( key );
           if (index == -1)
           {
             GC.KeepAlive( this );

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CellStrings;
 using Xunit;
 
@@ -103,6 +104,14 @@ namespace BlackbirdDsl.Tests
             Assert.True(text.op_Inequality("abd"));
             Assert.True((DynamicStringCell)List("a", "b") == List("a", "b"));
             Assert.True((DynamicStringCell)List("a", "b") != (DynamicStringCell)List("a", "c"));
+            StringCell nested = new StringCell();
+            nested.set_Item(0, 0, (StringCell)"a");
+            nested.set_Item(0, 1, (StringCell)"b");
+            StringCell same = new StringCell();
+            same.set_Item(0, 0, (StringCell)"a");
+            same.set_Item(0, 1, (StringCell)"b");
+            Assert.True((DynamicStringCell)nested == same);
+            Assert.False((DynamicStringCell)nested != (DynamicStringCell)same);
 
             string asString = text;
             StringCell number = 0;
@@ -177,6 +186,18 @@ namespace BlackbirdDsl.Tests
             Assert.True(list.RemoveValue(list[1]));
             Assert.Equal(2, list.Count);
             Assert.Equal("a,c", list.Implode(","));
+
+            StringCell equalTexts = new StringCell();
+            equalTexts["x"] = "1";
+            equalTexts["y"] = "1";
+            Assert.True(equalTexts.RemoveValue(equalTexts["y"]));
+            Assert.Equal(new[] { "x" }, equalTexts.Keys);
+            StringCell collections = new StringCell();
+            collections["a"] = List("p", "q");
+            collections["n"] = List("r");
+            collections["s"] = "t";
+            Assert.True(collections.RemoveValue(collections["n"]));
+            Assert.Equal(new[] { "a", "s" }, collections.Keys);
         }
 
         [Fact]
@@ -218,6 +239,66 @@ namespace BlackbirdDsl.Tests
         {
             Assert.Equal("a,b", ((StringCell)List("a", "b", "c").ArraySlice(0, 2, false)).Implode(","));
             Assert.Equal("2,3", ((StringCell)Keyed().ArraySlice(1, -1, false)).Implode(","));
+            StringCell kept = Keyed().ArraySlice(1, -1, true);
+            Assert.Equal(new[] { "y", "z" }, kept.Keys);
+            Assert.Equal("2,3", kept.Implode(","));
+        }
+
+        [Fact]
+        public void KeysAndValuesFollowTheKeyOrder()
+        {
+            Assert.Equal(new[] { "0" }, List("a").Keys);
+            StringCell keyed = Keyed();
+            keyed.Insert(1, "i", "I");
+            Assert.Equal(new[] { "1", "I", "2", "3" }, keyed.Values.Select(value => (string)value));
+        }
+
+        [Fact]
+        public void KeysMatchIgnoringCase()
+        {
+            StringCell keyed = Keyed();
+            keyed["Y"] = "9";
+            Assert.Equal(new[] { "x", "z", "y" }, keyed.Keys);
+            Assert.Equal("9", (string)keyed["y"]);
+            Assert.Equal(1, keyed.Index("Z"));
+            keyed.Insert(0, "Z", (StringCell)"8");
+            Assert.Equal("8,1,9", keyed.Implode(","));
+            Assert.True(keyed.Remove("X"));
+            Assert.Equal(new[] { "z", "y" }, keyed.Keys);
+        }
+
+        [Fact]
+        public void InsertAfterMakesAListOrALoneEntryKeyed()
+        {
+            StringCell list = List("a", "b", "c");
+            list.InsertAfter("b", "w", (StringCell)"4");
+            Assert.Equal(new[] { "w", "0", "1", "2" }, list.Keys);
+            Assert.Equal("4,a,b,c", list.Implode(","));
+
+            StringCell lone = new StringCell();
+            lone["k"] = "v";
+            lone.InsertAfter("b", (StringCell)"i");
+            Assert.Equal(new[] { "k", "1" }, lone.Keys);
+            Assert.Equal("v,i", lone.Implode(","));
+        }
+
+        [Fact]
+        public void InsertsDropTheScalarAsAddDoes()
+        {
+            Action<StringCell>[] edits =
+            {
+                cell => cell.Insert(0, (StringCell)"i"),
+                cell => cell.Insert(0, "k", (StringCell)"i"),
+                cell => cell.InsertAfter("b", (StringCell)"i"),
+                cell => cell.InsertAfter("b", "k", (StringCell)"i"),
+            };
+            foreach (Action<StringCell> edit in edits)
+            {
+                StringCell cell = "abc";
+                edit(cell);
+                Assert.Null(cell.ToString());
+                Assert.Equal("i", cell.Implode());
+            }
         }
 
         [Fact]
