@@ -18,17 +18,50 @@ namespace BlackbirdDsl {
         }
 
         /// <summary>
-        /// Walks the cell in order, list elements and keyed entries alike, searching each token
-        /// from charPos on and moving charPos past each token found. A keyed cell holds its
-        /// generated keys first though they were added last (a union's trailing ORDER BY), so
-        /// its walk starts at the first named key and takes the generated ones after the rest.
+        /// The offset in sql, from charPos on, of a union part's text, or -1; a nested union
+        /// stands where the first of its parts does (-1 is the largest as a uint).
+        /// </summary>
+        private static int Start(string sql, CellStrings.StringCell part, int charPos)
+        {
+            if (part.IsDictionary)
+            {
+                return (int)Parts(part).Min(each => (uint)Start(sql, each, charPos));
+            }
+            return FindOffsetWithinString(sql.Substring(charPos), string.Concat(part.Enumerator.Select(token => token.IsDictionary ? token.get_Item("base_expr").ToString() : token.ToString())).Trim(), Expressions.COLREF);
+        }
+
+        /// <summary>
+        /// A union's parts: each part filed under a union keyword, and each unkeyed statement (a
+        /// trailing ORDER BY) as one part.
+        /// </summary>
+        private static System.Collections.Generic.List<CellStrings.StringCell> Parts(CellStrings.StringCell union)
+        {
+            return union.Keys.SelectMany(key => int.TryParse(key, out _) ? new[] { union.get_Item(key) } : union.get_Item(key).Enumerator).ToList();
+        }
+
+        /// <summary>
+        /// Walks the cell in order, searching each token from charPos on and moving charPos past
+        /// each token found. A keyed cell is a union, whose parts are filed by union keyword and
+        /// not in text order, so its parts are walked in the order they stand in sql.
         /// </summary>
         private static void SetOffsets(string sql, CellStrings.StringCell parsed, ref int charPos)
         {
-            int first = parsed.IsDictionary ? parsed.Keys.TakeWhile(key => int.TryParse(key, out _)).Count() : 0;
-            for (int step = 0; step < parsed.Count; step++)
+            if (parsed.IsDictionary)
             {
-                int index = (first + step) % parsed.Count;
+                System.Collections.Generic.List<CellStrings.StringCell> parts = Parts(parsed);
+                while (parts.Count > 0)
+                {
+                    int from = charPos;
+                    // A part whose text is not found is walked last: -1 is the largest as a uint.
+                    int next = Enumerable.Range(0, parts.Count).OrderBy(each => (uint)Start(sql, parts[each], from)).First();
+                    CellStrings.StringCell part = parts[next];
+                    parts.RemoveAt(next);
+                    SetOffsets(sql, part, ref charPos);
+                }
+                return;
+            }
+            for (int index = 0; index < parsed.Count; index++)
+            {
                 CellStrings.StringCell cell = parsed.get_Item(index);
                 if ((object)cell == null)
                 {

@@ -38,6 +38,10 @@ namespace BlackbirdDsl.Tests
             Assert.Equal(new[] { "SELECT@0", "a@7", "FROM@9", "t@14" }, Positions(parsed.get_Item("UNION ALL", 0)));
             Assert.Equal(new[] { "SELECT@27", "b@34", "FROM@36", "u@41" }, Positions(parsed.get_Item("UNION ALL", 1)));
             Assert.Equal(new[] { "ORDER@44", "BY@50", "a@53" }, Positions(parsed["0"]));
+            // A chain that goes back to UNION files c and d before b, which stands before them.
+            parsed = new Parser(EnParserOptions.OFFSET_CAPTURE).Execute("SELECT a UNION SELECT b UNION ALL SELECT c UNION SELECT d");
+            Assert.Equal(new[] { "SELECT@0", "a@7", "SELECT@34", "c@41", "SELECT@49", "d@56" }, parsed["UNION"].Enumerator.SelectMany(Positions).ToArray());
+            Assert.Equal(new[] { "SELECT@15", "b@22" }, Positions(parsed.get_Item("UNION ALL", 0)));
         }
     }
 }
