@@ -283,7 +283,7 @@ namespace BlackbirdDsl
                 int under;
                 // The emptiness test must run before StartsWith and EndsWith; a lone "(" passes
                 // neither one test short of both, while "()" counts as enclosed.
-                if (!string.IsNullOrEmpty(UpperToken.op_Implicit()) && UpperToken.op_Implicit().StartsWith("(") && UpperToken.op_Implicit().EndsWith(")"))
+                if ((object)UpperToken != null && !string.IsNullOrEmpty(UpperToken.op_Implicit()) && UpperToken.op_Implicit().StartsWith("(") && UpperToken.op_Implicit().EndsWith(")"))
                 {
                     under = 1;
                 }

@@ -94,6 +94,7 @@ namespace BlackbirdDsl
 				if (check.StartsWith("(") && check.EndsWith(")"))
 				{
 					root.Add(unionType, remainder);
+					remainder = new CellStrings.StringCell();
 					wrapped = true;
 				}
 			}

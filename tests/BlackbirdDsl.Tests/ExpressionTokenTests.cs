@@ -63,6 +63,7 @@ namespace BlackbirdDsl.Tests
             Assert.False(token.IsSubQueryToken);
             Assert.False(token.IsEnclosedWithinParenthesis);
             Assert.True(token.IsVariableToken);
+            Assert.False(new ExpressionToken().IsEnclosedWithinParenthesis);
         }
 
         [Fact]

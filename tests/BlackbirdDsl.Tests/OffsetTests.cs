@@ -25,6 +25,7 @@ namespace BlackbirdDsl.Tests
         [InlineData("x=B", "=", "operator", 1)]
         [InlineData("a1<=2", "<=", "operator", 2)]
         [InlineData("x'ab'y", "'ab'", "colref", 1)]
+        [InlineData("x'ab'Y", "'ab'", "colref", 1)]
         [InlineData("f(a)b", "(a)", "colref", 1)]
         public void FindsWholeTokensOnly(string sql, string value, string exprType, int expected)
         {

@@ -42,6 +42,10 @@ namespace BlackbirdDsl.Tests
             StringCell parsed = new Parser().Execute("SELECT a FROM t UNION ALL (SELECT b UNION SELECT c)");
             StringCell inner = parsed.get_Item("UNION ALL", 1);
             Assert.Equal(new[] { "SELECT b ", " SELECT c" }, Parts(inner, "UNION"));
+            // A part that is one parenthesized token is stored once, with no unkeyed copy.
+            parsed = new Parser().Execute("SELECT a UNION(SELECT b)");
+            Assert.Equal(new[] { "UNION" }, parsed.Keys);
+            Assert.Equal(new[] { "SELECT a ", "SELECT b" }, Parts(parsed, "UNION"));
         }
 
         [Fact]
