@@ -108,7 +108,7 @@ namespace CellStrings
 
         public virtual bool IsReadOnly
         {
-            get { return true; }
+            get { return false; }
         }
 
         protected abstract string CreateDictKey(int hint);

@@ -832,14 +832,14 @@ namespace CellStrings
 		}
 
 		/// <summary>
-		/// The result is a BSTR from Marshal.StringToBSTR; the caller owns it and must free it with
-		/// Marshal.FreeBSTR.
+		/// The result is a narrow string from Marshal.StringToHGlobalAnsi; the caller owns it and must
+		/// free it with Marshal.FreeHGlobal.
 		/// </summary>
 		public static unsafe sbyte* operator +(sbyte* lhs, DynamicStringCell rhs) {
 			string text = new string(lhs);
 			string text2 = ((rhs != null) ? ((rhs.StorageObject != null) ? rhs.TransientString : "") : "");
 			text = text + text2;
-			IntPtr intPtr = Marshal.StringToBSTR(text);
+			IntPtr intPtr = Marshal.StringToHGlobalAnsi(text);
 			return (sbyte*)intPtr.ToPointer();
 		}
 
@@ -915,7 +915,8 @@ namespace CellStrings
 						{
 							return true;
 						}
-						if (stringCell.op_Inequality(current.Value.op_Implicit()))
+						// A collection child is compared as a cell, as on the list path.
+						if (current.Value.IsCollection ? op_Inequality((DynamicStringCell)current.Value, (DynamicStringCell)stringCell) : stringCell.op_Inequality(current.Value.op_Implicit()))
 						{
 							return true;
 						}
@@ -1010,9 +1011,9 @@ namespace CellStrings
 			{
 				return true;
 			}
-			// The local objects are compared by reference, so two scalars holding equal but
-			// distinct boxed or string objects are unequal here.
-			if (lhs != null && rhsT != null && lhs.IsNull == rhsT.IsNull && lhs.Count == rhsT.Count && lhs.LocalObject == ((DynamicStringCell)rhsT).LocalObject)
+			// The local objects are compared by value, so two scalars holding equal but distinct
+			// boxed or string objects are equal here, as op_Inequality finds.
+			if (lhs != null && rhsT != null && lhs.IsNull == rhsT.IsNull && lhs.Count == rhsT.Count && object.Equals(lhs.LocalObject, ((DynamicStringCell)rhsT).LocalObject))
 			{
 				if (lhs.IsNull)
 				{
@@ -1026,10 +1027,9 @@ namespace CellStrings
 						while (enumerator.MoveNext())
 						{
 							KeyValuePair<string, StringCell> current = enumerator.Current;
-							// The != here is the reference comparison of StringCell, so children
-							// must be the same instances, unlike the list path, which compares
-							// content.
-							if (current.Key != ((KeyedCellCollection)rhsT)[num] || current.Value != rhsT.get_Item(current.Key))
+							// Children are compared by content, as on the list path; two null
+							// children are equal.
+							if (current.Key != ((KeyedCellCollection)rhsT)[num] || !op_Equality((DynamicStringCell)current.Value, rhsT.get_Item(current.Key)))
 							{
 								return false;
 							}

@@ -241,8 +241,9 @@ namespace CellStrings
           return;
         }
 
-        // An existing unary key at index 0 or 1 is a replacement of its value, not a new item.
-        if (index >= 0 && index <= 1 && _UnaryKey != null && key == _UnaryKey)
+        // An existing unary key at index 0 or 1, in any letter case, is a replacement of its value,
+        // not a new item, as the keyed table matches keys.
+        if (index >= 0 && index <= 1 && _UnaryKey != null && string.Equals( key, _UnaryKey, StringComparison.OrdinalIgnoreCase ))
         {
           _UnaryValue = value;
           return;

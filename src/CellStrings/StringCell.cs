@@ -151,9 +151,9 @@ namespace CellStrings
 		public override bool IsNullOrEmpty { get { return base.IsNullOrEmpty; } }
 
 		/// <summary>
-		/// Always reports read-only, even though the setters and Add methods below change the cell.
+		/// Never reports read-only, as the setters and Add methods below change the cell.
 		/// </summary>
-		public override bool IsReadOnly { get { return true; } }
+		public override bool IsReadOnly { get { return false; } }
 
 		/// <summary>
 		/// A count flag of -1 marks a cell that holds a single value rather than a set of children.

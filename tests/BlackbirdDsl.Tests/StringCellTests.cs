@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using CellStrings;
 using Xunit;
 
@@ -94,6 +95,14 @@ namespace BlackbirdDsl.Tests
             StringCell text = "ab";
             text.op_AdditionAssignment("cd");
             Assert.Equal("abcd", (string)text);
+            unsafe
+            {
+                IntPtr narrow = Marshal.StringToHGlobalAnsi("ab");
+                sbyte* joined = (sbyte*)narrow + (DynamicStringCell)(StringCell)"cd";
+                Assert.Equal("abcd", new string(joined));
+                Marshal.FreeHGlobal((IntPtr)joined);
+                Marshal.FreeHGlobal(narrow);
+            }
         }
 
         [Fact]
@@ -112,6 +121,10 @@ namespace BlackbirdDsl.Tests
             same.set_Item(0, 1, (StringCell)"b");
             Assert.True((DynamicStringCell)nested == same);
             Assert.False((DynamicStringCell)nested != (DynamicStringCell)same);
+            Assert.True((DynamicStringCell)(StringCell)new string('a', 2) == (StringCell)"aa");
+            Func<StringCell> table = () => { StringCell keyed = Keyed(); keyed["w"] = List("a", "b"); return keyed; };
+            Assert.True((DynamicStringCell)table() == table());
+            Assert.False((DynamicStringCell)table() != (DynamicStringCell)table());
 
             string asString = text;
             StringCell number = 0;
@@ -265,6 +278,12 @@ namespace BlackbirdDsl.Tests
             Assert.Equal("8,1,9", keyed.Implode(","));
             Assert.True(keyed.Remove("X"));
             Assert.Equal(new[] { "z", "y" }, keyed.Keys);
+
+            StringCell lone = new StringCell();
+            lone["k"] = "v";
+            lone.Insert(0, "K", (StringCell)"w");
+            Assert.Equal(new[] { "k" }, lone.Keys);
+            Assert.Equal("w", lone.Implode());
         }
 
         [Fact]
