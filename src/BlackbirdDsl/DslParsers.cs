@@ -73,42 +73,42 @@ namespace BlackbirdDsl
 		public static int VALUE = 30;
 
 		/// <summary>
-		/// Each value must equal its field of the same name. TRIGGER, NEXT and VALUE have fields
-		/// but no table entries, so get_Tag returns -1 for them. Calling this again replaces the
-		/// table.
+		/// Each keyword takes the value of its field of the same name. TRIGGER, NEXT and VALUE
+		/// have fields but no table entries, so get_Tag returns -1 for them. Calling this again
+		/// replaces the table.
 		/// </summary>
 		public static void Initialize ( )
 		{
 			_Tags = new Dictionary<string, int>();
 			
-			_Tags.Add("BRACKET", 0);
-			_Tags.Add("CREATE", 1);
-			_Tags.Add("TABLE", 2);
-			_Tags.Add("INDEX", 3);
-			_Tags.Add("EXPLAIN", 4);
-			_Tags.Add("DESCRIBE", 5);
-			_Tags.Add("DESC", 6);
-			_Tags.Add("SELECT", 7);
-			_Tags.Add("FROM", 8);
-			_Tags.Add("USING", 9);
-			_Tags.Add("UPDATE", 10);
-			_Tags.Add("GROUP", 11);
-			_Tags.Add("ORDER", 12);
-			_Tags.Add("LIMIT", 13);
-			_Tags.Add("WHERE", 14);
-			_Tags.Add("HAVING", 15);
-			_Tags.Add("SET", 16);
-			_Tags.Add("DUPLICATE", 17);
-			_Tags.Add("INSERT", 18);
-			_Tags.Add("REPLACE", 19);
-			_Tags.Add("DELETE", 20);
-			_Tags.Add("VALUES", 21);
-			_Tags.Add("INTO", 22);
-			_Tags.Add("DROP", 23);
-			_Tags.Add("RENAME", 24);
-			_Tags.Add("SHOW", 25);
-			_Tags.Add("OPTIONS", 26);
-			_Tags.Add("WITH", 27);
+			_Tags.Add("BRACKET", BRACKET);
+			_Tags.Add("CREATE", CREATE);
+			_Tags.Add("TABLE", TABLE);
+			_Tags.Add("INDEX", INDEX);
+			_Tags.Add("EXPLAIN", EXPLAIN);
+			_Tags.Add("DESCRIBE", DESCRIBE);
+			_Tags.Add("DESC", DESC);
+			_Tags.Add("SELECT", SELECT);
+			_Tags.Add("FROM", FROM);
+			_Tags.Add("USING", USING);
+			_Tags.Add("UPDATE", UPDATE);
+			_Tags.Add("GROUP", GROUP);
+			_Tags.Add("ORDER", ORDER);
+			_Tags.Add("LIMIT", LIMIT);
+			_Tags.Add("WHERE", WHERE);
+			_Tags.Add("HAVING", HAVING);
+			_Tags.Add("SET", SET);
+			_Tags.Add("DUPLICATE", DUPLICATE);
+			_Tags.Add("INSERT", INSERT);
+			_Tags.Add("REPLACE", REPLACE);
+			_Tags.Add("DELETE", DELETE_);
+			_Tags.Add("VALUES", VALUES);
+			_Tags.Add("INTO", INTO);
+			_Tags.Add("DROP", DROP);
+			_Tags.Add("RENAME", RENAME);
+			_Tags.Add("SHOW", SHOW);
+			_Tags.Add("OPTIONS", OPTIONS);
+			_Tags.Add("WITH", WITH);
 
 		}
 	}

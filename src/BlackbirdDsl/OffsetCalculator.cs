@@ -149,8 +149,7 @@ namespace BlackbirdDsl {
                         // character, while charBefore and charAfter lie just outside it.
                         quotedAfter = QuotedAfter(sql[value.Length + charPos - 1]);
                         charAfter = '\0';
-                        int num2 = value.Length + charPos;
-                        if (sql.Length > num2)
+                        if (sql.Length > value.Length + charPos)
                         {
                             charAfter = (char)(Module1.tolower(sql[value.Length + charPos]));
                         }

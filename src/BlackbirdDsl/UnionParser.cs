@@ -63,8 +63,7 @@ namespace BlackbirdDsl
 							}
 							else 
 							{
-                                EnParserOptions sqlOptions = _Options;
-                                SqlParser sqlParser = new SqlParser(sqlOptions);
+                                SqlParser sqlParser = new SqlParser(_Options);
                                 CellStrings.StringCell subCell = sqlParser.Parse(replicaKeyCell.Value) ;
                                 if (replicaKeyCell.Key.Named)
                                 {
@@ -120,8 +119,7 @@ namespace BlackbirdDsl
 			string sql = remainder.Implode().Trim();
 			if (sql != "")
 			{
-		        EnParserOptions sqlOptions = _Options;
-				root.Add(new BlackbirdDsl.Parser(sqlOptions).Execute(sql));
+				root.Add(new BlackbirdDsl.Parser(_Options).Execute(sql));
 			}
 		}
 	    //--------------------------------------------------------------------------------------

@@ -24,7 +24,7 @@ namespace BlackbirdDsl
 			// Tokenizing always runs, whatever options are set.
 			CellStrings.StringCell tokenized = Scanner.Split(sql);
             // If they just want to split, do that and get out
-            if ( (((int) _Options) & (int) EnParserOptions.TOKENIZE_ONLY) > 0)
+            if ( (_Options & EnParserOptions.TOKENIZE_ONLY) > 0)
             {
                 return tokenized;
             }
@@ -32,7 +32,7 @@ namespace BlackbirdDsl
 			CellStrings.StringCell parsed = Parse(tokenized);
 			
 			// If they want character offsets for every token, calculate those
-			if ( (((int) _Options) & (int) EnParserOptions.OFFSET_CAPTURE) > 0)
+			if ( (_Options & EnParserOptions.OFFSET_CAPTURE) > 0)
 			{
 				// Offsets are worked out after parsing against the original text, so they point
 				// into the string the caller passed.
@@ -48,16 +48,14 @@ namespace BlackbirdDsl
         {
             CellStrings.StringCell parsed = null;
             
-            EnParserOptions unionOptions = _Options;
-            UnionParser unionParser = new UnionParser(unionOptions);
+            UnionParser unionParser = new UnionParser(_Options);
 			// Union & Union ALL must be processed first, because otherwise the only considered result is the last query in the union sequence
 			parsed = unionParser.Parse(root);
 			// A null or empty result, or a union chain, is returned as it is. Otherwise only the
 			// first entry goes on to SqlParser.
 			if (parsed != null && !parsed.IsNullOrEmpty && !IsUnion(parsed))
 			{ // It has to be just a regular statement
-			    EnParserOptions sqlOptions = _Options;
-                SqlParser sqlParser = new SqlParser(sqlOptions);
+                SqlParser sqlParser = new SqlParser(_Options);
 				parsed = sqlParser.Parse(parsed[0]);
 			}
             
