@@ -21,9 +21,9 @@ namespace BlackbirdDsl
             {
                 // The whitespace test compares the trimmed text, so a token made only of spaces,
                 // tabs or line breaks counts once trimming leaves it empty.
-                bool under = TrimToken.op_Equality("");
+                bool result = TrimToken.op_Equality("");
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -34,9 +34,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TrimToken.op_Equality(",");
+                bool result = TrimToken.op_Equality(",");
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -47,19 +47,19 @@ namespace BlackbirdDsl
         {
             get
             {
-                int under;
+                int result;
                 // The reference check comes first because UpperToken is absent until it is set;
                 // indexing a missing cell would fail.
                 if ((object)UpperToken != null && ((DynamicStringCell)UpperToken)[0] == '@')
                 {
-                    under = 1;
+                    result = 1;
                 }
                 else
                 {
-                    under = 0;
+                    result = 0;
                 }
                 GC.KeepAlive(this);
-                return (byte)under != 0;
+                return result != 0;
             }
         }
 
@@ -73,9 +73,9 @@ namespace BlackbirdDsl
             {
                 // The regex sees the trimmed text, so leading or trailing whitespace around the
                 // parentheses does not stop a match.
-                bool under = RegexLexer.SubQueryIsMatch(TrimToken.op_Implicit());
+                bool result = RegexLexer.SubQueryIsMatch(TrimToken.op_Implicit());
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -87,9 +87,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.EXPRESSION);
+                bool result = TokenType.op_Equality(Expressions.EXPRESSION);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -101,9 +101,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.BRACKET_EXPRESSION);
+                bool result = TokenType.op_Equality(Expressions.BRACKET_EXPRESSION);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
         
@@ -114,9 +114,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.OPERATOR);
+                bool result = TokenType.op_Equality(Expressions.OPERATOR);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -127,9 +127,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.IN_LIST);
+                bool result = TokenType.op_Equality(Expressions.IN_LIST);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
         
@@ -140,9 +140,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.SIMPLE_FUNCTION);
+                bool result = TokenType.op_Equality(Expressions.SIMPLE_FUNCTION);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -153,19 +153,19 @@ namespace BlackbirdDsl
         {
             get
             {
-                int under;
+                int result;
                 // A TokenType that is present but holds a null value still counts as unspecified,
                 // the same as a missing one.
                 if ((object)TokenType != null && !(TokenType.IsNull))
                 {
-                    under = 0;
+                    result = 0;
                 }
                 else
                 {
-                    under = 1;
+                    result = 1;
                 }
                 GC.KeepAlive(this);
-                return (byte)under != 0;
+                return result != 0;
             }
         }
 
@@ -176,19 +176,19 @@ namespace BlackbirdDsl
         {
             get
             {
-                int under;
+                int result;
                 // Any one of the three variable kinds makes this true; a bare '@' in the text
                 // alone does not.
                 if (!TokenType.op_Equality(Expressions.GLOBAL_VARIABLE) && !TokenType.op_Equality(Expressions.LOCAL_VARIABLE) && !TokenType.op_Equality(Expressions.USER_VARIABLE))
                 {
-                    under = 0;
+                    result = 0;
                 }
                 else
                 {
-                    under = 1;
+                    result = 1;
                 }
                 GC.KeepAlive(this);
-                return (byte)under != 0;
+                return result != 0;
             }
         }
 
@@ -199,9 +199,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.AGGREGATE_FUNCTION);
+                bool result = TokenType.op_Equality(Expressions.AGGREGATE_FUNCTION);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -212,9 +212,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.CUSTOM_FUNCTION);
+                bool result = TokenType.op_Equality(Expressions.CUSTOM_FUNCTION);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -225,9 +225,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.COLREF);
+                bool result = TokenType.op_Equality(Expressions.COLREF);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -238,9 +238,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.CONSTANT);
+                bool result = TokenType.op_Equality(Expressions.CONSTANT);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -253,9 +253,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.SIGN);
+                bool result = TokenType.op_Equality(Expressions.SIGN);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -266,9 +266,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                bool under = TokenType.op_Equality(Expressions.SUBQUERY);
+                bool result = TokenType.op_Equality(Expressions.SUBQUERY);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
         }
 
@@ -280,26 +280,25 @@ namespace BlackbirdDsl
         {
             get
             {
-                int under;
+                int result;
                 // The emptiness test must run before StartsWith and EndsWith; a lone "(" passes
                 // neither one test short of both, while "()" counts as enclosed.
                 if ((object)UpperToken != null && !string.IsNullOrEmpty(UpperToken.op_Implicit()) && UpperToken.op_Implicit().StartsWith("(") && UpperToken.op_Implicit().EndsWith(")"))
                 {
-                    under = 1;
+                    result = 1;
                 }
                 else
                 {
-                    under = 0;
+                    result = 0;
                 }
                 GC.KeepAlive(this);
-                return (byte)under != 0;
+                return result != 0;
             }
         }
 
         public StringCell get_KeyToken(int index)
         {
-            string arg_16_0 = "_KeyToken_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_KeyToken_", index);
         }
 
         /// <summary>
@@ -310,18 +309,17 @@ namespace BlackbirdDsl
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_KeyToken_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_KeyToken_", ref cell);
+                return cell;
             }
 
             set
             {
-                string arg_16_0 = "_KeyToken_";
                 // Clearing _Value before every write keeps a cached scalar form from outliving the
                 // change to the keyed entries.
                 _Value = null;
-                base.set_Item(arg_16_0, value);
+                base.set_Item("_KeyToken_", value);
             }
         }
 
@@ -331,195 +329,175 @@ namespace BlackbirdDsl
         /// </summary>
         public void set_KeyToken(int index, StringCell value)
         {
-            string arg_16_0 = "_KeyToken_";
             _Value = null;
-            base.set_Item(arg_16_0, index, value);
+            base.set_Item("_KeyToken_", index, value);
         }
 
         public StringCell get_Expression(int index)
         {
-            string arg_16_0 = "_Expression_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_Expression_", index);
         }
 
         public StringCell Expression
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_Expression_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_Expression_", ref cell);
+                return cell;
             }
 
             set
             {
-                string arg_16_0 = "_Expression_";
                 _Value = null;
-                base.set_Item(arg_16_0, value);
+                base.set_Item("_Expression_", value);
             }
         }
 
         public void set_Expression(int index, StringCell value)
         {
-            string arg_16_0 = "_Expression_";
             _Value = null;
-            base.set_Item(arg_16_0, index, value);
+            base.set_Item("_Expression_", index, value);
         }
 
         public StringCell get_SubTree(int index)
         {
-            string arg_16_0 = "_SubTree_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_SubTree_", index);
         }
 
         public StringCell SubTree
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_SubTree_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_SubTree_", ref cell);
+                return cell;
             }
 
             set
             {
-                string arg_16_0 = "_SubTree_";
                 _Value = null;
-                base.set_Item(arg_16_0, value);
+                base.set_Item("_SubTree_", value);
             }
         }
 
         public void set_SubTree(int index, StringCell value)
         {
-            string arg_16_0 = "_SubTree_";
             _Value = null;
-            base.set_Item(arg_16_0, index, value);
+            base.set_Item("_SubTree_", index, value);
         }
 
         public StringCell get_UpperToken(int index)
         {
-            string arg_16_0 = "_UpperToken_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_UpperToken_", index);
         }
 
         public StringCell UpperToken
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_UpperToken_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_UpperToken_", ref cell);
+                return cell;
             }
 
             set
             {
-                string arg_16_0 = "_UpperToken_";
                 _Value = null;
-                base.set_Item(arg_16_0, value);
+                base.set_Item("_UpperToken_", value);
             }
         }
 
         public void set_UpperToken(int index, StringCell value)
         {
-            string arg_16_0 = "_UpperToken_";
             _Value = null;
-            base.set_Item(arg_16_0, index, value);
+            base.set_Item("_UpperToken_", index, value);
         }
 
         public StringCell get_TrimToken(int index)
         {
-            string arg_16_0 = "_TrimToken_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_TrimToken_", index);
         }
 
         public StringCell TrimToken
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_TrimToken_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_TrimToken_", ref cell);
+                return cell;
             }
 
             set
             {
-                string arg_16_0 = "_TrimToken_";
                 _Value = null;
-                base.set_Item(arg_16_0, value);
+                base.set_Item("_TrimToken_", value);
             }
         }
 
         public void set_TrimToken(int index, StringCell value)
         {
-            string arg_16_0 = "_TrimToken_";
             _Value = null;
-            base.set_Item(arg_16_0, index, value);
+            base.set_Item("_TrimToken_", index, value);
         }
 
         public StringCell get_Token(int index)
         {
-            string arg_16_0 = "_Token_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_Token_", index);
         }
 
         public StringCell Token
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_Token_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_Token_", ref cell);
+                return cell;
             }
 
             set
             {
-                string arg_16_0 = "_Token_";
                 _Value = null;
-                base.set_Item(arg_16_0, value);
+                base.set_Item("_Token_", value);
             }
         }
 
         public void set_Token(int index, StringCell value)
         {
-            string arg_16_0 = "_Token_";
             _Value = null;
-            base.set_Item(arg_16_0, index, value);
+            base.set_Item("_Token_", index, value);
         }
 
         public StringCell get_TokenType(int index)
         {
-            string arg_16_0 = "_TokenType_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_TokenType_", index);
         }
 
         public StringCell TokenType
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_TokenType_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_TokenType_", ref cell);
+                return cell;
             }
 
             set
             {
-                string arg_16_0 = "_TokenType_";
                 _Value = null;
-                base.set_Item(arg_16_0, value);
+                base.set_Item("_TokenType_", value);
             }
         }
 
         public void set_TokenType(int index, StringCell value)
         {
-            string arg_16_0 = "_TokenType_";
             _Value = null;
-            base.set_Item(arg_16_0, index, value);
+            base.set_Item("_TokenType_", index, value);
         }
 
         public StringCell get_NoQuotes(int index)
         {
-            string arg_16_0 = "_NoQuotes_";
-            return base.get_Item(arg_16_0, index);
+            return base.get_Item("_NoQuotes_", index);
         }
 
         /// <summary>
@@ -530,19 +508,16 @@ namespace BlackbirdDsl
         {
             if ((object)value != null && !(value.IsNull))
             {
-                string arg_16_0;
-                StringCell arg_40_0 = AbstractParser.ExtractQuotesPairs(value.op_Implicit());
-                arg_16_0 = "_NoQuotes_";
+                StringCell unquoted = AbstractParser.ExtractQuotesPairs(value.op_Implicit());
                 _Value = null;
-                base.set_Item(arg_16_0, index, arg_40_0);
+                base.set_Item("_NoQuotes_", index, unquoted);
                 GC.KeepAlive(this);
             } else {
                 // A null or null-valued argument removes the element at that index instead of
                 // storing it.
-                string arg_16_0 = "_NoQuotes_";
-                if ((object)base.get_Item(arg_16_0, index) != null)
+                if ((object)base.get_Item("_NoQuotes_", index) != null)
                 {
-                    ((ContainerBase)NoQuotes).RemoveAt(index);
+                    NoQuotes.RemoveAt(index);
                     // Once the last element is removed the whole key is dropped, so ToCellPairs
                     // sees NoQuotes as absent rather than empty.
                     if (NoQuotes.Count == 0)
@@ -557,9 +532,9 @@ namespace BlackbirdDsl
         {
             get
             {
-                StringCell under = null;
-                base.TryGetValue("_NoQuotes_", ref under);
-                return under;
+                StringCell cell = null;
+                base.TryGetValue("_NoQuotes_", ref cell);
+                return cell;
             }
 
             set {
@@ -571,12 +546,10 @@ namespace BlackbirdDsl
                 }
                 else
                 {
-                    string arg_22_0;
                     // The quote pairs are stripped on the way in, as in the indexed setter.
-                    StringCell arg_3B_0 = AbstractParser.ExtractQuotesPairs(value.op_Implicit());
-                    arg_22_0 = "_NoQuotes_";
+                    StringCell unquoted = AbstractParser.ExtractQuotesPairs(value.op_Implicit());
                     _Value = null;
-                    base.set_Item(arg_22_0, arg_3B_0);
+                    base.set_Item("_NoQuotes_", unquoted);
                 }
                 GC.KeepAlive(this);
             }
@@ -584,18 +557,18 @@ namespace BlackbirdDsl
 
         public static ExpressionToken op_Implicit(StringCell rhs)
         {
-            ExpressionToken under_ = new ExpressionToken();
+            ExpressionToken token = new ExpressionToken();
             // The source cell is cloned into the new token, so the new token starts with its own
             // copy of every keyed entry.
-            rhs.Clone((object)under_);
-            return under_;
+            rhs.Clone(token);
+            return token;
         }
 
         public unsafe static implicit operator ExpressionToken(sbyte* rhs)
         {
-            ExpressionToken under_ = new ExpressionToken();
-            under_.LocalString = new string(rhs);
-            return under_;
+            ExpressionToken token = new ExpressionToken();
+            token.LocalString = new string(rhs);
+            return token;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -702,9 +675,9 @@ namespace BlackbirdDsl
             // A missing or empty Token never matches a non-empty needle.
             if ((object)Token != null && !(Token.IsNullOrEmpty))
             {
-                bool under = Token.Implode().EndsWith(needle);
+                bool result = Token.Implode().EndsWith(needle);
                 GC.KeepAlive(this);
-                return under;
+                return result;
             }
             GC.KeepAlive(this);
             return false;
@@ -715,17 +688,14 @@ namespace BlackbirdDsl
             StringCell sc;
             // The pairs come out in the fixed order expr_type, base_expr, sub_tree, and all three
             // are always present, even when their value is null.
-            KeyValuePair<string, StringCell>[] arrayOfKeyValuePair1 = new KeyValuePair<string, StringCell>[3];
-            KeyValuePair<string, StringCell> k2 = new KeyValuePair<string, StringCell>("expr_type", TokenType);
-            KeyValuePair<string, StringCell> k1 = new KeyValuePair<string, StringCell>("base_expr", Token);
-            KeyValuePair<string, StringCell> k3 = new KeyValuePair<string, StringCell>("sub_tree", SubTree);
-            arrayOfKeyValuePair1[0] = k2;
-            arrayOfKeyValuePair1[1] = k1;
-            arrayOfKeyValuePair1[2] = k3;
-            sc = new StringCell((object)arrayOfKeyValuePair1);
+            KeyValuePair<string, StringCell>[] pairs = new KeyValuePair<string, StringCell>[3];
+            pairs[0] = new KeyValuePair<string, StringCell>("expr_type", TokenType);
+            pairs[1] = new KeyValuePair<string, StringCell>("base_expr", Token);
+            pairs[2] = new KeyValuePair<string, StringCell>("sub_tree", SubTree);
+            sc = new StringCell((object)pairs);
             // no_quotes is added only when it exists and holds a value, so consumers must treat it
             // as optional.
-            if ((object)NoQuotes != null && !((DynamicStringCell)NoQuotes).IsUnpopulated)
+            if ((object)NoQuotes != null && !NoQuotes.IsUnpopulated)
             {
                 sc.set_Item("no_quotes", NoQuotes);
             }
