@@ -286,7 +286,7 @@ namespace CellStrings
 				_Value = value;
 				// Points the cache at this cell so Transient* reads see the new value without
 				// another StorageCell lookup.
-				_StorageCell = (StringCell)(object)this;
+				_StorageCell = (StringCell)this;
 			}
 		}
 
@@ -301,7 +301,7 @@ namespace CellStrings
 			set {
 				Clear();
 				_Value = value;
-				_StorageCell = (StringCell)(object)this;
+				_StorageCell = (StringCell)this;
 			}
 		}
 
@@ -326,7 +326,7 @@ namespace CellStrings
 			set {
 				Clear();
 				_Value = value;
-				_StorageCell = (StringCell)(object)this;
+				_StorageCell = (StringCell)this;
 			}
 		}
 
@@ -352,7 +352,7 @@ namespace CellStrings
 				StringCell value = null;
 				if (LocalObject != null)
 				{
-					_StorageCell = (StringCell)(object)this;
+					_StorageCell = (StringCell)this;
 				}
 				else if (_RecursiveStorage && Count == 1)
 				{
@@ -551,10 +551,10 @@ namespace CellStrings
 		public override char this[int index] {
 			[return: MarshalAs(UnmanagedType.U2)]
 			get {
-				int num = Length;
-				if (index >= 0 && index <= num)
+				int length = Length;
+				if (index >= 0 && index <= length)
 				{
-					if (index == num)
+					if (index == length)
 					{
 						GC.KeepAlive(this);
 						return '\0';
@@ -564,7 +564,7 @@ namespace CellStrings
 					return result;
 				}
 				// The message shows "nullptr" instead of the length when no value is present.
-				string text = ((TransientObject != null) ? num.ToString() : "nullptr");
+				string text = ((TransientObject != null) ? length.ToString() : "nullptr");
 				IndexOutOfRangeException ex = new IndexOutOfRangeException($"Offset {index} requested on string length of {text}.");
 				Diag.Ex(ex);
 				throw ex;
@@ -572,8 +572,8 @@ namespace CellStrings
 			[param: MarshalAs(UnmanagedType.U2)]
 			set
 			{
-				int num = Length;
-				if (index >= 0 && index <= num)
+				int length = Length;
+				if (index >= 0 && index <= length)
 				{
 					// Writing '\0' at index 0 truncates to the empty string. It goes straight to
 					// _Value and does not clear children or update the cache.
@@ -594,22 +594,22 @@ namespace CellStrings
 					}
 					else
 					{
-						string transientString2 = TransientString;
-						if (transientString2 == null)
+						string transientString = TransientString;
+						if (transientString == null)
 						{
 							InvalidCastException ex = new InvalidCastException("Could not cast stored typr to SysStr^");
 							Diag.Ex(ex);
 							throw ex;
 						}
-						LocalString = MarshalSetChar(transientString2, index, value);
+						LocalString = MarshalSetChar(transientString, index, value);
 					}
 				}
 				else
 				{
-					string text = ((TransientObject != null) ? num.ToString() : "nullptr");
-					IndexOutOfRangeException ex2 = new IndexOutOfRangeException($"Offset {index} requested on string length of {text}.");
-					Diag.Ex(ex2);
-					throw ex2;
+					string text = ((TransientObject != null) ? length.ToString() : "nullptr");
+					IndexOutOfRangeException ex = new IndexOutOfRangeException($"Offset {index} requested on string length of {text}.");
+					Diag.Ex(ex);
+					throw ex;
 				}
 			}
 		}
@@ -668,19 +668,19 @@ namespace CellStrings
 		[SpecialName]
 		public override StringCell op_Assign(StringCell rhs) {
 			((DynamicStringCell)rhs).Clone(this);
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		[SpecialName]
 		public override unsafe StringCell op_Assign(sbyte* rhs) {
 			LocalString = new string(rhs);
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		[SpecialName]
 		public override unsafe StringCell op_Assign(char* rhs) {
 			LocalString = new string(rhs);
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		/// <summary>
@@ -698,7 +698,7 @@ namespace CellStrings
 			{
 				Clear();
 			}
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		/// <summary>
@@ -714,13 +714,13 @@ namespace CellStrings
 			{
 				Clear();
 			}
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		[SpecialName]
 		public override StringCell op_Assign(string rhs) {
 			LocalString = rhs;
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		/// <summary>
@@ -731,19 +731,19 @@ namespace CellStrings
 		public override StringCell op_AdditionAssignment(StringCell rhs) {
 			if ((object)rhs == null)
 			{
-				return (StringCell)(object)this;
+				return (StringCell)this;
 			}
-			if (!IsCollection && !((StringCell)rhs).IsCollection)
+			if (!IsCollection && !rhs.IsCollection)
 			{
-				if (((StringCell)rhs).StorageObject != null)
+				if (rhs.StorageObject != null)
 				{
-					op_AdditionAssignment(((StringCell)rhs).TransientString);
+					op_AdditionAssignment(rhs.TransientString);
 				}
 				GC.KeepAlive(this);
-				return (StringCell)(object)this;
+				return (StringCell)this;
 			}
 			Append(rhs);
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		[SpecialName]
@@ -758,7 +758,7 @@ namespace CellStrings
 			if (IsCollection)
 			{
 				Add(rhs);
-				return (StringCell)(object)this;
+				return (StringCell)this;
 			}
 			string text = "";
 			if (StorageObject != null)
@@ -769,7 +769,7 @@ namespace CellStrings
 			// may be a recursive child.
 			TransientString = text + rhs;
 			GC.KeepAlive(this);
-			return (StringCell)(object)this;
+			return (StringCell)this;
 		}
 
 		/// <summary>
@@ -777,12 +777,12 @@ namespace CellStrings
 		/// result is always stored locally, replacing any children.
 		/// </summary>
 		public static DynamicStringCell operator ++(DynamicStringCell lhs) {
-			int num = 0;
+			int value = 0;
 			if (lhs.StorageObject != null)
 			{
-				num = (int)lhs.TransientObject;
+				value = (int)lhs.TransientObject;
 			}
-			lhs.LocalObject = num + 1;
+			lhs.LocalObject = value + 1;
 			return lhs;
 		}
 
@@ -837,16 +837,16 @@ namespace CellStrings
 		/// </summary>
 		public static unsafe sbyte* operator +(sbyte* lhs, DynamicStringCell rhs) {
 			string text = new string(lhs);
-			string text2 = ((rhs != null) ? ((rhs.StorageObject != null) ? rhs.TransientString : "") : "");
-			text = text + text2;
+			string rhsText = ((rhs != null) ? ((rhs.StorageObject != null) ? rhs.TransientString : "") : "");
+			text = text + rhsText;
 			IntPtr intPtr = Marshal.StringToHGlobalAnsi(text);
 			return (sbyte*)intPtr.ToPointer();
 		}
 
 		public static unsafe char* operator +(char* lhs, DynamicStringCell rhs) {
 			string text = new string(lhs);
-			string text2 = ((rhs != null) ? ((rhs.StorageObject != null) ? rhs.TransientString : "") : "");
-			text = text + text2;
+			string rhsText = ((rhs != null) ? ((rhs.StorageObject != null) ? rhs.TransientString : "") : "");
+			text = text + rhsText;
 			IntPtr intPtr = Marshal.StringToBSTR(text);
 			return (char*)intPtr.ToPointer();
 		}
@@ -888,7 +888,7 @@ namespace CellStrings
 			{
 				return true;
 			}
-			int num = 0;
+			int index = 0;
 			if (lhs.IsDictionary)
 			{
 				using (IEnumerator<KeyValuePair<string, StringCell>> enumerator = lhs.GetEnumerator())
@@ -899,7 +899,7 @@ namespace CellStrings
 						// Dictionaries compare in order: the key at each position must match rhs's
 						// key at the same position, so the same pairs in another order are
 						// unequal.
-						if (current.Key != ((KeyedCellCollection)rhs)[num])
+						if (current.Key != ((KeyedCellCollection)rhs)[index])
 						{
 							return true;
 						}
@@ -908,7 +908,7 @@ namespace CellStrings
 						// comparing content.
 						if ((object)current.Value == (object)stringCell)
 						{
-							num++;
+							index++;
 							continue;
 						}
 						if (current.Value == null || stringCell == null)
@@ -920,34 +920,34 @@ namespace CellStrings
 						{
 							return true;
 						}
-						num++;
+						index++;
 					}
 					return false;
 				}
 			}
-			num = 0;
-			using (IEnumerator<StringCell> enumerator2 = lhs.GetListEnumerator())
+			index = 0;
+			using (IEnumerator<StringCell> enumerator = lhs.GetListEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					StringCell current2 = enumerator2.Current;
-					StringCell stringCell2 = rhs.get_Item(num);
-					if ((object)current2 == (object)stringCell2)
+					StringCell current = enumerator.Current;
+					StringCell stringCell = rhs.get_Item(index);
+					if ((object)current == (object)stringCell)
 					{
-						num++;
+						index++;
 						continue;
 					}
-					if (current2 == null || stringCell2 == null)
+					if (current == null || stringCell == null)
 					{
 						return true;
 					}
 					// A collection child has no text of its own, so it is compared as a cell, as
 					// op_Equality compares list children.
-					if (current2.IsCollection ? op_Inequality((DynamicStringCell)current2, (DynamicStringCell)stringCell2) : stringCell2.op_Inequality(((StringCell)current2).op_Implicit()))
+					if (current.IsCollection ? op_Inequality((DynamicStringCell)current, (DynamicStringCell)stringCell) : stringCell.op_Inequality(current.op_Implicit()))
 					{
 						return true;
 					}
-					num++;
+					index++;
 				}
 				return false;
 			}
@@ -996,30 +996,30 @@ namespace CellStrings
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool op_Equality(DynamicStringCell lhs, int rhs) {
 			// A null cell or one with no value counts as 0. A stored non-int throws on the unbox.
-			int num = 0;
+			int value = 0;
 			if (lhs != null && lhs.StorageObject != null)
 			{
-				num = (int)lhs.TransientObject;
+				value = (int)lhs.TransientObject;
 			}
-			return num == rhs;
+			return value == rhs;
 		}
 
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.U1)]
-		public static bool op_Equality(DynamicStringCell lhs, StringCell rhsT) {
-			if (lhs == null && rhsT == null)
+		public static bool op_Equality(DynamicStringCell lhs, StringCell rhs) {
+			if (lhs == null && rhs == null)
 			{
 				return true;
 			}
 			// The local objects are compared by value, so two scalars holding equal but distinct
 			// boxed or string objects are equal here, as op_Inequality finds.
-			if (lhs != null && rhsT != null && lhs.IsNull == rhsT.IsNull && lhs.Count == rhsT.Count && object.Equals(lhs.LocalObject, ((DynamicStringCell)rhsT).LocalObject))
+			if (lhs != null && rhs != null && lhs.IsNull == rhs.IsNull && lhs.Count == rhs.Count && object.Equals(lhs.LocalObject, ((DynamicStringCell)rhs).LocalObject))
 			{
 				if (lhs.IsNull)
 				{
 					return true;
 				}
-				int num = 0;
+				int index = 0;
 				if (lhs.IsDictionary)
 				{
 					using (IEnumerator<KeyValuePair<string, StringCell>> enumerator = lhs.GetEnumerator())
@@ -1029,25 +1029,25 @@ namespace CellStrings
 							KeyValuePair<string, StringCell> current = enumerator.Current;
 							// Children are compared by content, as on the list path; two null
 							// children are equal.
-							if (current.Key != ((KeyedCellCollection)rhsT)[num] || !op_Equality((DynamicStringCell)current.Value, rhsT.get_Item(current.Key)))
+							if (current.Key != ((KeyedCellCollection)rhs)[index] || !op_Equality((DynamicStringCell)current.Value, rhs.get_Item(current.Key)))
 							{
 								return false;
 							}
-							num++;
+							index++;
 						}
 						return true;
 					}
 				}
-				int num2 = 0;
-				using (IEnumerator<StringCell> enumerator2 = lhs.GetListEnumerator())
+				int position = 0;
+				using (IEnumerator<StringCell> listEnumerator = lhs.GetListEnumerator())
 				{
-					while (enumerator2.MoveNext())
+					while (listEnumerator.MoveNext())
 					{
-						if (op_Inequality((DynamicStringCell)(object)enumerator2.Current, (DynamicStringCell)rhsT.get_Item(num2)))
+						if (op_Inequality((DynamicStringCell)listEnumerator.Current, (DynamicStringCell)rhs.get_Item(position)))
 						{
 							return false;
 						}
-						num2++;
+						position++;
 					}
 					return true;
 				}
@@ -1169,12 +1169,12 @@ namespace CellStrings
 		/// 1.
 		/// </summary>
 		public static int operator -(DynamicStringCell lhs, int rhs) {
-			int num = 0;
+			int value = 0;
 			if (lhs != null)
 			{
-				num = lhs.ToInt32();
+				value = lhs.ToInt32();
 			}
-			return num - rhs;
+			return value - rhs;
 		}
 	}
 }
