@@ -248,11 +248,11 @@ namespace CellStrings
             this._InitialCapacity = 10;
             this._CurrentSeed = 0;
             this._KeySeed = 0;
-            this._Dict = (Dictionary<string, StringCell>)null;
-            this._keyList = (List<string>)null;
-            this._Items = (List<StringCell>)null;
-            this._UnaryKey = (string)null;
-            this._UnaryValue = (StringCell)null;
+            this._Dict = null;
+            this._keyList = null;
+            this._Items = null;
+            this._UnaryKey = null;
+            this._UnaryValue = null;
             // An empty source only keeps the default capacity of 10; otherwise each pair is added
             // in order through Add, so the storage form is chosen as entries arrive.
             if (collection.Count == 0)
@@ -265,8 +265,7 @@ namespace CellStrings
                 {
                     while (enumerator.MoveNext())
                     {
-                        KeyValuePair<string, StringCell> current = enumerator.Current;
-                        this.Add(current);
+                        this.Add(enumerator.Current);
                     }
                 }
                 finally
@@ -413,11 +412,11 @@ namespace CellStrings
 
         public virtual void Clear()
         {
-            this._Items = (List<StringCell>)null;
-            this._keyList = (List<string>)null;
-            this._Dict = (Dictionary<string, StringCell>)null;
-            this._UnaryKey = (string)null;
-            this._UnaryValue = (StringCell)null;
+            this._Items = null;
+            this._keyList = null;
+            this._Dict = null;
+            this._UnaryKey = null;
+            this._UnaryValue = null;
             this._KeySeed = 0;
             this._CurrentSeed = 0;
             this._CountFlag = 0;
@@ -425,17 +424,17 @@ namespace CellStrings
 
         public virtual bool Contains(KeyValuePair<string, StringCell> pair)
         {
-            StringCell obj = (StringCell)null;
-            if (!this.TryGetValue(pair.Key, ref obj))
+            StringCell value = null;
+            if (!this.TryGetValue(pair.Key, ref value))
             {
                 GC.KeepAlive(this);
                 return false;
             }
             // Values are compared by reference, not by equality, so an equal but distinct
             // StringCell does not count as contained.
-            bool flag = (object)obj == (object)pair.Value;
+            bool contains = (object)value == (object)pair.Value;
             GC.KeepAlive(this);
-            return flag;
+            return contains;
         }
 
         public virtual bool Contains(StringCell value)
@@ -446,16 +445,16 @@ namespace CellStrings
             if (this.IsUnary)
             {
                 // Reference comparison, the same as in the pair form of Contains.
-                bool flag = (object)this._UnaryValue == (object)value;
+                bool contains = (object)this._UnaryValue == (object)value;
                 GC.KeepAlive(this);
-                return flag;
+                return contains;
             }
 
             if (this.IsDictionary)
             {
-                bool flag = this._Dict.ContainsValue(value);
+                bool contains = this._Dict.ContainsValue(value);
                 GC.KeepAlive(this);
-                return flag;
+                return contains;
             }
 
             bool result = this._Items.Contains(value);
@@ -470,9 +469,9 @@ namespace CellStrings
             
             if (this._UnaryKey != null)
             {
-                bool flag = this._UnaryKey == key;
+                bool contains = this._UnaryKey == key;
                 GC.KeepAlive(this);
-                return flag;
+                return contains;
             }
 
             Dictionary<string, StringCell> dict = this._Dict;
@@ -485,8 +484,8 @@ namespace CellStrings
 
             // For the list form the key is converted to a position by GetValidIndex, and it counts
             // as present only when that position is within 0 to Count - 1.
-            int num = this.GetValidIndex(key);
-            return num < this.Count && num >= 0;
+            int index = this.GetValidIndex(key);
+            return index < this.Count && index >= 0;
         }
 
         public virtual void CopyTo(KeyValuePair<string, StringCell>[] value, int index)
@@ -501,25 +500,24 @@ namespace CellStrings
             // so copying an empty container into an empty array throws.
             if (index < 0 || index >= value.Length)
             {
-                ArgumentOutOfRangeException exception2 = new ArgumentOutOfRangeException($"Destination array index {index} with length of {value.Length}.");
-                Diag.Ex(exception2);
-                throw exception2;
+                ArgumentOutOfRangeException exception = new ArgumentOutOfRangeException($"Destination array index {index} with length of {value.Length}.");
+                Diag.Ex(exception);
+                throw exception;
             }
             // The room left from index must hold every element. For example, a length of 10 with
             // index 7 fits at most 3 elements.
             if (value.Length - index < this.Count)
             {
-                ArgumentException exception3 = new ArgumentException(string.Format("Destination array size {0} too small for copy to index {1} from source with size {2}.", (object)value.Length, (object)index, (object)this.Count));
-                Diag.Ex(exception3);
-                throw exception3;
+                ArgumentException exception = new ArgumentException(string.Format("Destination array size {0} too small for copy to index {1} from source with size {2}.", value.Length, index, this.Count));
+                Diag.Ex(exception);
+                throw exception;
             }
             IEnumerator<KeyValuePair<string, StringCell>> enumerator = this.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
                 {
-                    KeyValuePair<string, StringCell> keyValuePair = enumerator.Current;
-                    value[index++] = keyValuePair;
+                    value[index++] = enumerator.Current;
                 }
             }
             finally
@@ -540,15 +538,15 @@ namespace CellStrings
             // The same bounds rules apply as for the pair overload.
             if (index < 0 || index >= value.Length)
             {
-                ArgumentOutOfRangeException exception2 = new ArgumentOutOfRangeException($"Destination array index {index} with length of {value.Length}.");
-                Diag.Ex(exception2);
-                throw exception2;
+                ArgumentOutOfRangeException exception = new ArgumentOutOfRangeException($"Destination array index {index} with length of {value.Length}.");
+                Diag.Ex(exception);
+                throw exception;
             }
             if (value.Length - index < this.Count)
             {
-                ArgumentException exception3 = new ArgumentException(string.Format("Destination array size {0} too small for copy to index {1} from source with size {2}.", (object)value.Length, (object)index, (object)this.Count));
-                Diag.Ex(exception3);
-                throw exception3;
+                ArgumentException exception = new ArgumentException(string.Format("Destination array size {0} too small for copy to index {1} from source with size {2}.", value.Length, index, this.Count));
+                Diag.Ex(exception);
+                throw exception;
             }
             IEnumerator<KeyValuePair<string, StringCell>> enumerator = this.GetEnumerator();
             try
@@ -577,20 +575,20 @@ namespace CellStrings
             // A keyed single value reports 0 on a key match and ~0, which is -1, on a mismatch.
             if (this.IsUnary && this.IsDictionary)
             {
-                int num = 0;
+                int index = 0;
                 if (this._UnaryKey != key)
-                    num = ~num;
+                    index = ~index;
                 GC.KeepAlive(this);
-                return num;
+                return index;
             }
 
             if (this.IsDictionary)
             {   
                 // In the keyed form the position comes from the key list order, giving -1 when the
                 // key is absent.
-                int num = this.KeyIndexOf(key);                
+                int index = this.KeyIndexOf(key);                
                 GC.KeepAlive(this);
-                return num;
+                return index;
             }
             
             GC.KeepAlive(this);
@@ -607,10 +605,10 @@ namespace CellStrings
             List<StringCell> nodes = this._Items;
             if (nodes != null)
             {
-                bool flag = nodes.Remove(element);
+                bool removed = nodes.Remove(element);
                 this._CountFlag = nodes.Count;
-                GC.KeepAlive((object)this);
-                return flag;
+                GC.KeepAlive(this);
+                return removed;
             }
             // Otherwise the entry that holds this very cell goes, as in the list branch above.
             int index = new List<StringCell>(this.Values).IndexOf(element);
@@ -631,8 +629,8 @@ namespace CellStrings
             // rather than the list or keyed table.
             if (this._CountFlag == -1)
             {
-                this._UnaryKey = (string)null;
-                this._UnaryValue = (StringCell)null;
+                this._UnaryKey = null;
+                this._UnaryValue = null;
                 this._CountFlag = 0;
             }
             else
@@ -670,13 +668,13 @@ namespace CellStrings
                     // Count is rebuilt from the key list rather than decremented, so it always
                     // matches the number of keys left after the removal.
                     this._CountFlag = this._keyList.Count;
-                    GC.KeepAlive((object)this);
+                    GC.KeepAlive(this);
                 }
                 else
                 {
                     this._Items.RemoveAt(index);
                     this._CountFlag = this._Items.Count;
-                    GC.KeepAlive((object)this);
+                    GC.KeepAlive(this);
                 }
             }
         }
@@ -692,7 +690,7 @@ namespace CellStrings
             else if (index < 0 || index > this.Count)
             {
                 // The message reports 0 items when no item list exists.
-                ArgumentOutOfRangeException exception = new ArgumentOutOfRangeException(string.Format("Attempted replace at index {0} into Nodes array with {1} items.", (object)index, this._Items != null ? (object)this.Count : (object)0));
+                ArgumentOutOfRangeException exception = new ArgumentOutOfRangeException(string.Format("Attempted replace at index {0} into Nodes array with {1} items.", index, this._Items != null ? this.Count : 0));
                 Diag.Ex(exception);
                 throw exception;
             }
@@ -704,17 +702,17 @@ namespace CellStrings
             else
             {
                 this._Items[index] = value;
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
         public virtual void Insert(int index, StringCell value)
         {
             if (this.IsDictionary)
-                this.Insert(index, (string)null, value);
+                this.Insert(index, null, value);
             else if (index < 0 || index > this.Count)
             {
-                ArgumentOutOfRangeException exception = new ArgumentOutOfRangeException(string.Format("Attempted insert at index {0} into Nodes array with {1} items.", (object)index, this._Items != null ? (object)this.Count : (object)0));
+                ArgumentOutOfRangeException exception = new ArgumentOutOfRangeException(string.Format("Attempted insert at index {0} into Nodes array with {1} items.", index, this._Items != null ? this.Count : 0));
                 Diag.Ex(exception);
                 throw exception;
             }
@@ -767,15 +765,12 @@ namespace CellStrings
             int index = this.GetValidIndex(key);
             if (index == -1)
                 return false;
-            StringCell obj;
-            
             // A single value answers any valid position.
             if (this.IsUnary)
-                obj = this._UnaryValue;
+                value = this._UnaryValue;
             else
-                obj = this._Items[index];
+                value = this._Items[index];
 
-            value = obj;
             GC.KeepAlive(this);
             return true;
         }
@@ -838,8 +833,7 @@ namespace CellStrings
                 {
                     while (enumerator.MoveNext())
                     {
-                        StringCell current = enumerator.Current;                        
-                        this.Add(current);
+                        this.Add(enumerator.Current);
                     }
                 }
                 finally
@@ -856,11 +850,11 @@ namespace CellStrings
             this._InitialCapacity = 10;
             this._CurrentSeed = 0;
             this._KeySeed = 0;
-            this._Dict = (Dictionary<string, StringCell>)null;
-            this._keyList = (List<string>)null;
-            this._Items = (List<StringCell>)null;
-            this._UnaryKey = (string)null;
-            this._UnaryValue = (StringCell)null;
+            this._Dict = null;
+            this._keyList = null;
+            this._Items = null;
+            this._UnaryKey = null;
+            this._UnaryValue = null;
             KeyValuePair<string, StringCell> pair = new KeyValuePair<string, StringCell>(key, element);
             this.Add(pair);
             GC.KeepAlive(this);
@@ -890,11 +884,11 @@ namespace CellStrings
             this._InitialCapacity = 10;
             this._CurrentSeed = 0;
             this._KeySeed = 0;
-            this._Dict = (Dictionary<string, StringCell>)null;
-            this._keyList = (List<string>)null;
-            this._Items = (List<StringCell>)null;
-            this._UnaryKey = (string)null;
-            this._UnaryValue = (StringCell)null;
+            this._Dict = null;
+            this._keyList = null;
+            this._Items = null;
+            this._UnaryKey = null;
+            this._UnaryValue = null;
             // A capacity of zero or less keeps the default of 10.
             if (capacity <= 0)
                 return;
@@ -907,11 +901,11 @@ namespace CellStrings
             this._InitialCapacity = 10;
             this._CurrentSeed = 0;
             this._KeySeed = 0;
-            this._Dict = (Dictionary<string, StringCell>)null;
-            this._keyList = (List<string>)null;
-            this._Items = (List<StringCell>)null;
-            this._UnaryKey = (string)null;
-            this._UnaryValue = (StringCell)null;
+            this._Dict = null;
+            this._keyList = null;
+            this._Items = null;
+            this._UnaryKey = null;
+            this._UnaryValue = null;
         }
     }
 }
