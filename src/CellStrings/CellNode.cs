@@ -339,9 +339,9 @@ namespace CellStrings
         {
             // The value is cast to string, so a non-null value of another type throws instead of
             // counting as empty.
-            var b = ((value == null || String.IsNullOrEmpty((string)value)) ? 1 : 0);
+            bool result = value == null || String.IsNullOrEmpty((string)value);
             GC.KeepAlive(this);
-            return (((byte)b) != 0);
+            return result;
         }
 
     
@@ -530,10 +530,10 @@ namespace CellStrings
                 else
                 {
 
-                    foreach (object element in value.Enumerator)
+                    foreach (StringCell element in value.Enumerator)
                     {
 
-                        base.Add((StringCell)element);
+                        base.Add(element);
 
                     }
                     GC.KeepAlive(this);
@@ -752,15 +752,15 @@ namespace CellStrings
         /// </summary>
         public override int IndexOf(string value)
         {
-            int localValue = -1;
+            int index = -1;
 
             if (IsCollection)
             {
-                localValue = IndexOf((StringCell)value);
+                index = IndexOf((StringCell)value);
                 GC.KeepAlive(this);
             }
 
-            return localValue;
+            return index;
            
         }
 

@@ -342,10 +342,10 @@ namespace CellStrings
       {
         if (index != key_pos)
         {
-          string loopkey = Convert.ToString( (object)_Dict[ _keyList[ index ] ] );
-          if (loopkey != null)
+          string text = Convert.ToString( (object)_Dict[ _keyList[ index ] ] );
+          if (text != null)
           {
-            if (search == null || loopkey.CompareTo( search ) < 0)
+            if (search == null || text.CompareTo( search ) < 0)
               break;
           }
         }
@@ -358,10 +358,10 @@ namespace CellStrings
       if (IsDictionary)
         return InsertAfter( search, null, value );
 
-      string key;
+      string text;
       MigrateToArray( Count + 1 );
-      List<StringCell> _items = _Items;
-      if (_items == null)
+      List<StringCell> items = _Items;
+      if (items == null)
       {
         _UnaryValue = value;
         _CountFlag = -1;
@@ -369,12 +369,12 @@ namespace CellStrings
       }
 
       int index;
-      for (index = 0; index < _items.Count; index++)
+      for (index = 0; index < items.Count; index++)
       {
-        key = Convert.ToString( (object)_Items[ index ] );
-        if (key != null)
+        text = Convert.ToString( (object)_Items[ index ] );
+        if (text != null)
         {
-          if (search == null || key.CompareTo( search ) < 0)
+          if (search == null || text.CompareTo( search ) < 0)
             break;
         }
       }
@@ -482,13 +482,13 @@ namespace CellStrings
         }
         // Removing an item below the seed moves the seed down by one, and _KeySeed follows when
         // they were equal.
-        int cs = _CurrentSeed;
-        if (cs > index)
+        int currentSeed = _CurrentSeed;
+        if (currentSeed > index)
         {
-          int ks = _KeySeed;
-          if (cs == ks)
-            _KeySeed = ks - 1;
-          _CurrentSeed = cs - 1;
+          int keySeed = _KeySeed;
+          if (currentSeed == keySeed)
+            _KeySeed = keySeed - 1;
+          _CurrentSeed = currentSeed - 1;
         }
         _CountFlag = _keyList.Count;
         GC.KeepAlive( this );

@@ -255,38 +255,38 @@ namespace CellStrings
 
     public override void Clone(object cloneObject)
     {
-      KeyedCellCollection obj = (KeyedCellCollection)cloneObject;
+      KeyedCellCollection clone = (KeyedCellCollection)cloneObject;
       if (IsUnary)
       {
-        obj._UnaryKey = _UnaryKey;
-        obj._UnaryValue = _UnaryValue;
-        obj._CountFlag = _CountFlag;
+        clone._UnaryKey = _UnaryKey;
+        clone._UnaryValue = _UnaryValue;
+        clone._CountFlag = _CountFlag;
       }
       else
       {
         // A clone sizes its storage to the source count, or to its own initial capacity when the
         // source is empty; values are shared, not deep-copied.
-        int capacity = Count == 0 ? obj._InitialCapacity : Count;
+        int capacity = Count == 0 ? clone._InitialCapacity : Count;
         if (_Items != null)
         {
-          obj._Items = new List<StringCell>(capacity);
+          clone._Items = new List<StringCell>(capacity);
           foreach (var item in _Items)
-            obj._Items.Add(item);
-          obj._CountFlag = _CountFlag;
-          obj._CurrentSeed = _CurrentSeed;
-          obj._KeySeed = _KeySeed;
+            clone._Items.Add(item);
+          clone._CountFlag = _CountFlag;
+          clone._CurrentSeed = _CurrentSeed;
+          clone._KeySeed = _KeySeed;
         }
         else if (_keyList != null)
         {
-          obj._keyList = new List<string>(capacity);
+          clone._keyList = new List<string>(capacity);
           foreach (string key in _keyList)
-            obj._keyList.Add(key);
-          obj._Dict = new Dictionary<string, StringCell>(capacity, StringComparer.OrdinalIgnoreCase);
+            clone._keyList.Add(key);
+          clone._Dict = new Dictionary<string, StringCell>(capacity, StringComparer.OrdinalIgnoreCase);
           foreach (KeyValuePair<string, StringCell> pair in _Dict)
-            obj._Dict.Add(pair.Key, pair.Value);
-          obj._CountFlag = _CountFlag;
-          obj._CurrentSeed = _CurrentSeed;
-          obj._KeySeed = _KeySeed;
+            clone._Dict.Add(pair.Key, pair.Value);
+          clone._CountFlag = _CountFlag;
+          clone._CurrentSeed = _CurrentSeed;
+          clone._KeySeed = _KeySeed;
         }
       }
     }

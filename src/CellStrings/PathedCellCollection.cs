@@ -44,13 +44,13 @@ namespace CellStrings
     [SpecialName]
     public virtual StringCell get_Item(int index, string key)
     {
-      PathedCellCollection obj = (PathedCellCollection)this[index];
-      if (obj == null)
+      PathedCellCollection list = (PathedCellCollection)this[index];
+      if (list == null)
       {
         GC.KeepAlive( this );
         return null;
       }
-      StringCell result = obj[ key ];
+      StringCell result = list[ key ];
       GC.KeepAlive( this );
       return result;
     }
@@ -101,13 +101,13 @@ namespace CellStrings
     [SpecialName]
     public virtual void set_Item(int index, string key, StringCell value)
     {
-      PathedCellCollection obj = (PathedCellCollection)this[index];
-      if (obj == null)
+      PathedCellCollection list = (PathedCellCollection)this[index];
+      if (list == null)
       {
-        obj = (PathedCellCollection)CreateInstance();
-        this[index] = (StringCell)obj;
+        list = (PathedCellCollection)CreateInstance();
+        this[index] = (StringCell)list;
       }
-      obj[key] = value;
+      list[key] = value;
       GC.KeepAlive(this);
     }
 

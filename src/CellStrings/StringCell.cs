@@ -419,8 +419,7 @@ namespace CellStrings
 		/// </summary>
 		public static implicit operator bool(StringCell cell)
 		{
-			bool c = cell.IsNull? false : true;
-			return c;
+			return cell.IsNull? false : true;
 		}
 
 		public static implicit operator int(StringCell cell)
@@ -494,7 +493,7 @@ namespace CellStrings
 		{
 		}
 
-		public StringCell ( System.ValueType value ) : base( (object) value )
+		public StringCell ( System.ValueType value ) : base( value )
 		{
 		}
 
