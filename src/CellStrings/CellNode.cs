@@ -568,9 +568,9 @@ namespace CellStrings
         {
             // The string is sent through a temporary cell, so it is matched by text the same way
             // IndexOf matches a stored cell value.
-            bool r = this.IndexOf((StringCell)CreateInstance(value)) != -1;
+            bool contains = this.IndexOf((StringCell)CreateInstance(value)) != -1;
             GC.KeepAlive(this);
-            return r;
+            return contains;
         }
 
         public virtual void 
